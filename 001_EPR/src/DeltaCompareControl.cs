@@ -77,7 +77,7 @@ namespace EPR {
                 info.compareType = getCompareType().ToString();
 
                 switch (getCompareType()) {
-                    case DeltaType.FILE:
+                    case DeltaType.PRECISE:
                         // If either combo has no selection, ToString throws here and the catch
                         // returns info with only compareType set.
                         info.report1 = cmbPreciseReport1.SelectedItem.ToString();
@@ -115,7 +115,7 @@ namespace EPR {
                 // The stored type name is matched case-insensitively. An unknown name throws, and
                 // the catch leaves the control as init left it.
                 switch ((DeltaType)Enum.Parse(typeof(DeltaType), compare.compareType, true)) {
-                    case DeltaType.FILE:
+                    case DeltaType.PRECISE:
                         chkPrecise.Checked = true;
                         enablePanels(true, false, false);
                         cmbPreciseReport1.SelectedItem = compare.report1;
@@ -151,7 +151,7 @@ namespace EPR {
             try {
                 switch (type) {
                     case StoreType.DATABASE:
-                        list = DBMethods.getReportList(config, ReportType.ORG, ref error);
+                        list = DBMethods.getReportList(config, ReportType.REPORT, out error);
 
                         for (int i = 0; i < list.Count; i++) {
                             DataReport report = (DataReport)list.getValue(i);
@@ -162,7 +162,7 @@ namespace EPR {
                             }
                         }
                         break;
-                    case StoreType.FILESYSTEM:
+                    case StoreType.FILE:
 
                         DirectoryInfo info = new DirectoryInfo(resultPath);
                         // A missing result folder leaves the list empty without any message.
@@ -175,7 +175,7 @@ namespace EPR {
                         }
                         break;
                 }
-                // A database error comes back through the ref parameter and is raised only after
+                // A database error comes back through the out parameter and is raised only after
                 // the loop, so names already returned are kept.
                 if (error != null) throw new Exception(error);
             } catch (Exception ex) {
@@ -212,7 +212,7 @@ namespace EPR {
             bool flag = true;
             try {
                 switch (getCompareType()) {
-                    case DeltaType.FILE:
+                    case DeltaType.PRECISE:
                         if (sortedList.Count >= 2) {
                             if (cmbPreciseReport1.SelectedItem == null || cmbPreciseReport2.SelectedItem == null
                                 || string.IsNullOrEmpty(cmbPreciseReport1.SelectedItem.ToString())
@@ -246,9 +246,9 @@ namespace EPR {
         public DeltaType getCompareType() {
             // Checked boxes are tested in the order Specific, Recent, Dynamic. If none is checked,
             // the result is FILE.
-            DeltaType type = DeltaType.FILE;
+            DeltaType type = DeltaType.PRECISE;
 
-            if (chkPrecise.Checked) type = DeltaType.FILE; 
+            if (chkPrecise.Checked) type = DeltaType.PRECISE; 
             else if (chkRecent.Checked) type = DeltaType.RECENT; 
             else if (chkDynamic.Checked) type = DeltaType.DYNAMIC;
            

@@ -108,7 +108,7 @@ namespace EPR {
             // Any failure while filling the controls leaves bRet false and the fields partly
             // filled; the exception is swallowed.
             try {
-                chkDatabase.Checked = EPR.EPRSettings.getInstance().Storage == EPRLibrary.StoreType.DB ? true : false;
+                chkDatabase.Checked = EPR.EPRSettings.getInstance().Storage == EPRLibrary.StoreType.DATABASE ? true : false;
                 chkFile.Checked = EPR.EPRSettings.getInstance().Storage == EPRLibrary.StoreType.FILE ? true : false;
 
                 String savedSqlServer = EPRSettings.getInstance().StoreServer;
@@ -143,7 +143,7 @@ namespace EPR {
             try {
                 // Anything other than the database option is saved as FILE, including the state
                 // where neither option is checked.
-                EPRSettings.getInstance().Storage = chkDatabase.Checked ? EPRLibrary.StoreType.DB : EPRLibrary.StoreType.FILE;
+                EPRSettings.getInstance().Storage = chkDatabase.Checked ? EPRLibrary.StoreType.DATABASE : EPRLibrary.StoreType.FILE;
 
                 string test = cmbServer.Text;
 
@@ -433,7 +433,7 @@ namespace EPR {
                     fbd.SelectedPath = txtFolder.Text;
 
                 fbd.ShowNewFolderButton = false;
-                fbd.Description = resManager.GetString("rm_SeleteFolderToAnalyze");
+                fbd.Description = resManager.GetString("rm_SelectFolderToAnalyse");
 
                 if (System.Windows.Forms.DialogResult.OK == fbd.ShowDialog()) {
                     // A fixed "\Result\" subfolder is added to the chosen folder. In MODE_STORE

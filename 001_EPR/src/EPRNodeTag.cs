@@ -19,9 +19,9 @@ namespace EPR
         /// The default constructor keeps these initial values: Instance, Configuration, Normal
         /// view, unlocked.
         /// </summary>
-        NodeType nodeType = NodeType.Instance;
-        ReportType reportType = ReportType.Configuration;
-        ReportViewType viewType = ReportViewType.Normal; 
+        NodeType nodeType = NodeType.UNDEFINED;
+        ReportType reportType = ReportType.UNDEFINED;
+        ReportViewType viewType = ReportViewType.UNDEFINED; 
 
         /// <summary>
         /// Default Constructor

@@ -65,19 +65,19 @@ namespace EPR
             switch (tag.NodeType)
             {
                 // report definition node
-                case EPRLibrary.NodeType.definition: node = createDefinition(tag); break;
+                case EPRLibrary.NodeType.DEFINITION: node = createDefinition(tag); break;
 
                 // profile node
-                case EPRLibrary.NodeType.profile: node = createProfile(tag); break;
+                case EPRLibrary.NodeType.PROFILE: node = createProfile(tag); break;
 
                 // configuration node
-                case EPRLibrary.NodeType.configuration: node = createConfiguration(tag); break;
+                case EPRLibrary.NodeType.CONFIGURATION: node = createConfiguration(tag); break;
 
                 // report list node
-                case EPRLibrary.NodeType.reportList : node = createReportList(tag); break;
+                case EPRLibrary.NodeType.REPORTLIST : node = createReportList(tag); break;
 
                 // report node
-                case EPRLibrary.NodeType.report: node = createReport(tag, nodeText); break;
+                case EPRLibrary.NodeType.REPORT: node = createReport(tag, nodeText); break;
             }
 
             // For the handled types this is the same tag that was already set. It matters only for
@@ -115,11 +115,11 @@ namespace EPR
             Node node = new Node();
 
             // This writes to the caller's tag, so NodeText and the node text stay equal.
-            tag.NodeText = (tag.ReportType == EPRLibrary.ReportType.deltaReport ? rmEPR.GetString("rmDeltaReportDef") : rmEPR.GetString("rmReportDefiniton"));
+            tag.NodeText = (tag.ReportType == EPRLibrary.ReportType.DELTA ? rmEPR.GetString("rmDeltaReportDef") : rmEPR.GetString("rmReportDefiniton"));
             node.Tag = tag;
-            node.Text = (tag.ReportType == EPRLibrary.ReportType.deltaReport ? rmEPR.GetString("rmDeltaReportDef") : rmEPR.GetString("rmReportDefiniton"));
+            node.Text = (tag.ReportType == EPRLibrary.ReportType.DELTA ? rmEPR.GetString("rmDeltaReportDef") : rmEPR.GetString("rmReportDefiniton"));
             // Definitions that are not delta reports get no image.
-            node.Image = (tag.ReportType == EPRLibrary.ReportType.deltaReport ? Properties.Resources.delta_report : null);
+            node.Image = (tag.ReportType == EPRLibrary.ReportType.DELTA ? Properties.Resources.delta_report : null);
             node.DragDropEnabled = false;
             node.NodeClick += new EventHandler(app.evtNodeDefinition);
 
@@ -136,10 +136,10 @@ namespace EPR
             Node node = new Node();
 
             // Delta reports show DeltaProfileName, all others show ProfileName.
-            tag.NodeText = (tag.ReportType == EPRLibrary.ReportType.deltaReport ? tag.DeltaProfileName : tag.ProfileName);
+            tag.NodeText = (tag.ReportType == EPRLibrary.ReportType.DELTA ? tag.DeltaProfileName : tag.ProfileName);
             node.Tag = tag;
-            node.Text = (tag.ReportType == EPRLibrary.ReportType.deltaReport ? tag.DeltaProfileName : tag.ProfileName);
-            node.Image = (tag.ReportType == EPRLibrary.ReportType.deltaReport ? Properties.Resources.delta_report : Properties.Resources.report);
+            node.Text = (tag.ReportType == EPRLibrary.ReportType.DELTA ? tag.DeltaProfileName : tag.ProfileName);
+            node.Image = (tag.ReportType == EPRLibrary.ReportType.DELTA ? Properties.Resources.delta_report : Properties.Resources.report);
             node.DragDropEnabled = false;
             node.NodeClick += new EventHandler(app.evtNodeProfile);
 
@@ -222,9 +222,9 @@ namespace EPR
 
             // The view tag copies ProfileName and ReportType from the report tag. An empty
             // DeltaProfileName becomes null, so view tags carry either null or a non-empty name.
-            EPRNodeTag viewTag = new EPRNodeTag(rmEPR.GetString("rmSystemManager"), tag.ProfileName, EPRLibrary.NodeType.system, tag.ReportType);
+            EPRNodeTag viewTag = new EPRNodeTag(rmEPR.GetString("rmSystemManager"), tag.ProfileName, EPRLibrary.NodeType.VIEWSYSTEM, tag.ReportType);
             viewTag.DeltaProfileName = (string.IsNullOrEmpty(tag.DeltaProfileName) ? null : tag.DeltaProfileName);
-            viewTag.ReportViewType = EPRLibrary.ReportViewType.system;
+            viewTag.ReportViewType = EPRLibrary.ReportViewType.SystemManagerView;
 
             node.Tag = viewTag;
             node.Text = rmEPR.GetString("rmSystemManager");
@@ -246,9 +246,9 @@ namespace EPR
         {
             Node node = new Node();
 
-            EPRNodeTag viewTag = new EPRNodeTag(rmEPR.GetString("rmTechnicalApplManager"), tag.ProfileName, EPRLibrary.NodeType.technFolders, tag.ReportType);
+            EPRNodeTag viewTag = new EPRNodeTag(rmEPR.GetString("rmTechnicalApplManager"), tag.ProfileName, EPRLibrary.NodeType.VIEWTECHNICAL, tag.ReportType);
             viewTag.DeltaProfileName = (string.IsNullOrEmpty(tag.DeltaProfileName) ? null : tag.DeltaProfileName);
-            viewTag.ReportViewType = EPRLibrary.ReportViewType.technical;
+            viewTag.ReportViewType = EPRLibrary.ReportViewType.TechnicalManagerView;
 
             node.Tag = viewTag;
             node.Text = rmEPR.GetString("rmTechnicalApplManager");
@@ -268,9 +268,9 @@ namespace EPR
         {
             Node node = new Node();
 
-            EPRNodeTag viewTag = new EPRNodeTag(rmEPR.GetString("rmFunctionalApplManager"), tag.ProfileName, EPRLibrary.NodeType.fnFolders, tag.ReportType);
+            EPRNodeTag viewTag = new EPRNodeTag(rmEPR.GetString("rmFunctionalApplManager"), tag.ProfileName, EPRLibrary.NodeType.VIEWFUNCTIONAL, tag.ReportType);
             viewTag.DeltaProfileName = (string.IsNullOrEmpty(tag.DeltaProfileName) ? null : tag.DeltaProfileName);
-            viewTag.ReportViewType = EPRLibrary.ReportViewType.functional;
+            viewTag.ReportViewType = EPRLibrary.ReportViewType.FunctionalManagerView;
 
             node.Tag = viewTag;
             node.Text = rmEPR.GetString("rmFunctionalApplManager");

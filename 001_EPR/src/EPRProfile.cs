@@ -28,13 +28,13 @@ namespace EPR
                 // straight to saving the config unchanged.
                 switch(tag.ReportType)
                 {
-                    case ReportType.Report:
+                    case ReportType.REPORT:
                         {
 							if(!validateProfileReport(ctrl, out dummy)) throw new Exception(dummy);
                             if(!setProfileReport(config, ctrl)) throw new Exception("The profile '" + config.profileName + "' could not be updated!");
                             break;
                         }
-                    case ReportType.Delta:
+                    case ReportType.DELTA:
                         {
                             if(!validateProfileDeltaReport(ctrl, out dummy)) throw new Exception(dummy);
                             if(!setProfileDeltaReport(config, tag.ProfileName, tag.DeltaProfileName, ctrl)) throw new Exception("The delta profile '" + tag.DeltaProfileName + "' could not be updated!");
@@ -84,7 +84,7 @@ namespace EPR
                 data.profileName = storeControl.ProfileName;
                 // New profiles are always created as Full profiles, unlocked and with an empty
                 // description.
-                data.profileType = ( ProfileType.Full ).ToString();
+                data.profileType = ( ProfileType.FileSystem ).ToString();
                 data.storeSystem = new ClsXmlStoreSystem();
                 data.storeSystem.folders = analyseControl.getResourceFolders();
                 data.storeSystem.analyseFiles = analyseControl.isAnalyseFilesToo();
@@ -101,9 +101,9 @@ namespace EPR
                 // control must match case and spelling.
                 if(data.storeSystem.configType.Equals("Database"))
                 {
-                    if(!EPRLibrary.DBExec.createProfile(data, ReportType.Report, data.storeSystem.sqlData.serverName, 
+                    if(!EPRLibrary.DBExec.createProfile(data, ReportType.REPORT, data.storeSystem.sqlData.serverName, 
                         data.storeSystem.sqlData.database, data.profileName, EPRLibrary.EPRConst.Profiles, null, null, 
-                        ref dummy)) 
+                        out dummy)) 
                         throw new Exception(header + "created, because data could not be stored into the database!" );
                 }
 
@@ -150,9 +150,9 @@ namespace EPR
                 string header = "The new delta profile '" + deltaName + "' could not be ";
                 if(config.storeSystem.configType.Equals("Database"))
                 {
-                    if(!EPRLibrary.DBExec.createProfile(config, ReportType.Delta, config.storeSystem.sqlData.serverName, 
+                    if(!EPRLibrary.DBExec.createProfile(config, ReportType.DELTA, config.storeSystem.sqlData.serverName, 
                         config.storeSystem.sqlData.database, config.profileName, null, deltaName, data.deltaReportPath, 
-                        ref dummy))
+                        out dummy))
                         throw new Exception(header + "created, because data could not be stored into the database!" );
                 }
 
@@ -307,7 +307,7 @@ namespace EPR
                     string database = config.storeSystem.sqlData.database;
 
                     EPRLibrary.DBProfile dbProfile = EPRLibrary.DBMethods.makeProfileFromConfig(config);
-                    if(!EPRLibrary.DBMethods.checkCreateDatabase(dbProfile, database, ref message))
+                    if(!EPRLibrary.DBMethods.checkCreateDatabase(dbProfile, database, out message))
                     {
                         throw new Exception("Database could not be accessed or created!");
                     }
@@ -315,7 +315,7 @@ namespace EPR
                     // The profile is renamed to its own current name, and the returned value is
                     // not checked. Failures here only show up through message.
                     EPRLibrary.DBMethods.renameProfile(dbProfile, config.profileName, EPRLibrary.EPRConst.Profiles, 
-                        config.profileName, config.profileType, ref message);
+                        config.profileName, config.profileType, out message);
 
                     // deltaReports must not be null for database storage. A null list throws here
                     // and is reported as the error message.
@@ -325,9 +325,9 @@ namespace EPR
                         {
                             // Stops at the first delta that fails, so the earlier deltas stay
                             // written and the XML is not updated.
-                            if(!EPRLibrary.DBExec.updateProfile(config, ReportType.Delta, server, 
+                            if(!EPRLibrary.DBExec.updateProfile(config, ReportType.DELTA, server, 
                                 database, config.profileName, null, delta.deltaReportName, delta.deltaReportPath,
-                                ref message))
+                                out message))
                                 throw new Exception("Delta profile '" + delta.deltaReportName + 
                                     "' could not be stored into the database!");
                         }

@@ -158,10 +158,10 @@ namespace EPR
             {
                 switch (_fileType)
                 {
-                    case FileType.Html:
+                    case FileType.HTML:
                         writeEntryToHtml(_dtReport, _profileName, _fileName);
                         break;
-                    case FileType.Csv:
+                    case FileType.CSV:
                         writeEntryToCSV(_dtReport, _profileName, _fileName);
                         break;
                 }

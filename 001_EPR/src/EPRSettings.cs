@@ -15,7 +15,7 @@ namespace EPR
         private static EPRSettings INSTANCE = null;
 
         // general
-        private StoreType storeType               = EPRLibrary.StoreType.XML;
+        private StoreType storeType               = EPRLibrary.StoreType.FILE;
         private string    storeServer             = ""; // server name
         private string    storeDatabase           = ""; // database name
         private bool      bWindowsAuth            = true; // authentication flag

@@ -63,7 +63,7 @@ namespace EPR
             {
                 // settings
                 this.lv_ReportView.SelectedIndices.Clear();
-                bool bMemberSpecial = (tag.ReportViewType != ReportViewType.Access) ? true : false;
+                bool bMemberSpecial = (tag.ReportViewType != ReportViewType.SystemManagerView) ? true : false;
                 // Sub-items 4 and 5 of the Filter menu are "Group in ACL" and "Membership Path".
                 // They are enabled only for views other than Access, which have those columns.
                 this.btnPop.SubItems[1].SubItems[4].Enabled = bMemberSpecial;
@@ -133,12 +133,12 @@ namespace EPR
             // determine search values
             switch (tag.ReportType)
             {
-                case ReportType.Access:
+                case ReportType.REPORT:
                 {
                     this.resultPath = this.profile.resultPath;
                     break;
                 }
-                case ReportType.Delta:
+                case ReportType.DELTA:
                 {
                     this.resultPath = EPRConst.ResultsDelta + @"\" + profile.profileName + @"\" + tag.DeltaProfileName;
                     break;
@@ -392,12 +392,12 @@ namespace EPR
             lvi.SubItems.Add(row[DataViews.VIEW_COL_INHERIT].ToString());
             switch (tag.ReportViewType)
             {
-                case ReportViewType.Access:
+                case ReportViewType.SystemManagerView:
                 {
                     break;
                 }
-                case ReportViewType.Effective:
-                case ReportViewType.Membership:
+                case ReportViewType.FunctionalManagerView:
+                case ReportViewType.TechnicalManagerView:
                 {
                     lvi.SubItems.Add(row[DataViews.VIEW_COL_MEMBEROF].ToString());
                     lvi.SubItems.Add(row[DataViews.VIEW_COL_MEMBERPATH].ToString());
@@ -417,7 +417,7 @@ namespace EPR
             lvi.SubItems.Add(row[DataViews.VIEW_COL_PROPAGATION].ToString());
 
             // delta
-            if (ReportType.Delta == data.getReportType())
+            if (ReportType.DELTA == data.getReportType())
             {
                 // The change column sits 3 places after the allow column, since type and
                 // propagation come in between.

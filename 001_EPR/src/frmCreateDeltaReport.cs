@@ -468,7 +468,7 @@ namespace EPR
 
                     lblTime.Invoke(new setMailingTextCallback(setMailingText), new object[] { true, ""});
 
-                    this.msgBoxText = EPRLibrary.EmailComponent.SendMail(this.profile, deltaHandler.getDeltaReport(), ExecType.EPR_USERMODE, resultFolder, deltaHandler.getAmountRowsObject(), deltaHandler.getAmountRowsResult(), bResult, result, exportStart, currDate);
+                    this.msgBoxText = EPRLibrary.EmailComponent.SendMail(this.profile, deltaHandler.getDeltaReport(), ExecType.Delta, resultFolder, deltaHandler.getAmountRowsObject(), deltaHandler.getAmountRowsResult(), bResult, result, exportStart, currDate);
 
                     lblTime.Invoke(new setMailingTextCallback(setMailingText), new object[] { false, "" });
                     lblTime.Invoke(new updateTimeCallback(this.updateTime), new object[] {sText});

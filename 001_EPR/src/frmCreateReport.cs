@@ -42,7 +42,7 @@ namespace EPR
 		List<string> list = new List<string>();
 
 		ClsXmlConfig profile = null;
-		StoreType storeType = StoreType.DATA_BASE;
+		StoreType storeType = StoreType.DATABASE;
 
 		private string resultFolder = null;
 		private bool bResult = false;
@@ -379,7 +379,7 @@ namespace EPR
 				// the delete on cancel relies on it.
 				resultFolder = EPRHelper.generateReportName(1, storeType);
 
-				writer = new ObjectWriter(ReportType.DETAILS, profile, profile.resultPath, resultFolder);
+				writer = new ObjectWriter(ReportType.REPORT, profile, profile.resultPath, resultFolder);
 
 				observer = new EPRObserver(3, writer.getSender(), "RunReportGUI", lblStep03Description, list.Count, start, lblTime);
 				writer.setObserver(observer);
@@ -518,8 +518,8 @@ namespace EPR
 
 						switch (this.storeType)
 						{
-							case StoreType.DATA_BASE:
-								DBResult res = DBExec.deleteReport(profile, resultFolder, ReportType.DETAILS, null, false);
+							case StoreType.DATABASE:
+								DBResult res = DBExec.deleteReport(profile, resultFolder, ReportType.REPORT, null, false);
 								
 								if (res.hasFailed() || res.hasException())
 								{
@@ -527,7 +527,7 @@ namespace EPR
 								}
 								break;
 
-							case StoreType.FILE_SYSTEM:
+							case StoreType.FILE:
 								string deleteFolder = profile.resultPath + "\\" + resultFolder;
 								try
 								{
@@ -574,7 +574,7 @@ namespace EPR
 						exMsg += "\r\nCompliance Warning: There were " + wrns + " objects whose permissions could not be analyzed.";
 
 
-					msgBoxText = EmailComponent.SendMail(profile, null, ExecType.GUI, resultFolder, list.Count, amountResults, bResult, exMsg, start, end);
+					msgBoxText = EmailComponent.SendMail(profile, null, ExecType.Profile, resultFolder, list.Count, amountResults, bResult, exMsg, start, end);
 
 					setMailingText(false, "");
 					// Clears the wait text and colour first, then restores the text that was shown

@@ -31,7 +31,7 @@ namespace EPR
         public delegate void setTextCurrentCallback(string text);
 
         ClsXmlConfig profile = null;
-        StoreType storeType = StoreType.Database;
+        StoreType storeType = StoreType.DATABASE;
         EPRNodeTag tag = null;
         string name = null;
         int deleteObject = DEL_NONE;
@@ -235,7 +235,7 @@ namespace EPR
                 lblCurrent.Invoke(new setTextCurrentCallback(setTextCurrent), new object[] { caption });
                 progressBar.Invoke(new showProgressCallback(showProgress), new object[] { true });
 
-                if (storeType == StoreType.Database)
+                if (storeType == StoreType.DATABASE)
                 {
                     DBResult dbResult = null;
 
@@ -244,7 +244,7 @@ namespace EPR
                     // delete has finished.
                     Thread td = new Thread(() => 
                         {
-                            dbResult = DBExec.deleteProfile(profile, ReportType.Report, null);
+                            dbResult = DBExec.deleteProfile(profile, ReportType.REPORT, null);
                         }
                     );
                     td.Name = "Thread_ProfileDeleteDatabase";
@@ -321,13 +321,13 @@ namespace EPR
             {
                 lblCurrent.Invoke(new setTextCurrentCallback(setTextCurrent), new object[] { caption });
                 progressBar.Invoke(new showProgressCallback(showProgress), new object[] { true });
-                if (storeType == StoreType.Database)
+                if (storeType == StoreType.DATABASE)
                 {
                     DBResult dbResult = null;
 
                     Thread td = new Thread(() => 
                         {
-                            dbResult = DBExec.deleteProfile(profile, ReportType.DeltaReport, tag.DeltaProfileName);
+                            dbResult = DBExec.deleteProfile(profile, ReportType.DELTA, tag.DeltaProfileName);
                         }
                     );
                     td.Name = "Thread_DeltaProfileDeleteDatabase";
@@ -365,7 +365,7 @@ namespace EPR
                         // EPRHelper.deleteDirectory reports failure through errMsg instead of
                         // throwing. A non-null errMsg is turned into an exception so the catch
                         // block handles it.
-                        EPRHelper.deleteDirectory(Path.GetFullPath(folder),false, ref errMsg);
+                        EPRHelper.deleteDirectory(Path.GetFullPath(folder),false, out errMsg);
 
                         if (errMsg != null)
                             throw new Exception("Directory '" + Path.GetFullPath(folder) + "' could not be deleted.\r\n" + "Exception: " + errMsg);
@@ -400,13 +400,13 @@ namespace EPR
             {
                 lblCurrent.Invoke(new setTextCurrentCallback(setTextCurrent), new object[] { caption });
                 progressBar.Invoke(new showProgressCallback(showProgress), new object[] { true });
-                if (storeType == StoreType.Database)
+                if (storeType == StoreType.DATABASE)
                 {
                     DBResult dbResult = null;
 
                     Thread td = new Thread(() => 
                         {
-                            dbResult = DBExec.deleteReport(profile, name, ReportType.Report, null, false);
+                            dbResult = DBExec.deleteReport(profile, name, ReportType.REPORT, null, false);
                         }
                     );
                     td.Name = "Thread_ReportDeleteDatabase";
@@ -433,7 +433,7 @@ namespace EPR
                     if (Directory.Exists(Path.GetFullPath(folder)))
                     {
                         string errMsg = null;
-                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, ref errMsg);
+                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, out errMsg);
                         if (errMsg != null)
                             throw new Exception("Directory '" + Path.GetFullPath(folder) + "' could not be deleted.\r\n" + "Exception: " + errMsg);
                     }
@@ -466,13 +466,13 @@ namespace EPR
                 lblCurrent.Invoke(new setTextCurrentCallback(setTextCurrent), new object[] { caption });
                 progressBar.Invoke(new showProgressCallback(showProgress), new object[] { true });
 
-                if (storeType == StoreType.Database)
+                if (storeType == StoreType.DATABASE)
                 {
                     DBResult dbResult = null;
 
                     Thread td = new Thread(() => 
                         {
-                            dbResult = DBExec.deleteReport(profile, name, ReportType.DeltaReport, tag.DeltaProfileName, false);
+                            dbResult = DBExec.deleteReport(profile, name, ReportType.DELTA, tag.DeltaProfileName, false);
                         }
                     );
                     td.Name = "Thread_DeltaReportDeleteDatabase";
@@ -497,7 +497,7 @@ namespace EPR
                     if (Directory.Exists(Path.GetFullPath(folder)))
                     {
                         string errMsg = null;
-                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, ref errMsg);
+                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, out errMsg);
                         if (errMsg != null)
                             throw new Exception("Directory '" + Path.GetFullPath(folder) + "' could not be deleted.\r\n" + "Exception: " + errMsg);
                     }
@@ -529,13 +529,13 @@ namespace EPR
             {
                 lblCurrent.Invoke(new setTextCurrentCallback(setTextCurrent), new object[] { caption });
                 progressBar.Invoke(new showProgressCallback(showProgress), new object[] { true });
-                if (storeType == StoreType.Database)
+                if (storeType == StoreType.DATABASE)
                 {
                     DBResult dbResult = null;
 
                     Thread td = new Thread(() => 
                         {
-                            dbResult = DBExec.deleteReport(profile, null, ReportType.Report, null, true);
+                            dbResult = DBExec.deleteReport(profile, null, ReportType.REPORT, null, true);
                         }
                     );
                     td.Name = "Thread_AllReportDeleteDatabase";
@@ -562,7 +562,7 @@ namespace EPR
                     if (Directory.Exists(Path.GetFullPath(folder)))
                     {
                         string errMsg = null;
-                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, ref errMsg);
+                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, out errMsg);
                         if (errMsg != null)
                             throw new Exception("Directory '" + Path.GetFullPath(folder) + "' could not be deleted.\r\n" + "Exception: " + errMsg);
                     }
@@ -594,13 +594,13 @@ namespace EPR
             {
                 lblCurrent.Invoke(new setTextCurrentCallback(setTextCurrent), new object[] { caption });
                 progressBar.Invoke(new showProgressCallback(showProgress), new object[] { true });
-                if (storeType == StoreType.Database)
+                if (storeType == StoreType.DATABASE)
                 {
                     DBResult dbResult = null;
 
                     Thread td = new Thread(() => 
                         {
-                            dbResult = DBExec.deleteReport(profile, null, ReportType.DeltaReport, tag.DeltaProfileName, true);
+                            dbResult = DBExec.deleteReport(profile, null, ReportType.DELTA, tag.DeltaProfileName, true);
                         }
                     );
                     td.Name = "Thread_AllDeltaReportDeleteDatabase";
@@ -624,7 +624,7 @@ namespace EPR
                     if (Directory.Exists(Path.GetFullPath(folder)))
                     {
                         string errMsg = null;
-                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, ref errMsg);
+                        EPRHelper.deleteDirectory(Path.GetFullPath(folder), false, out errMsg);
                         if (errMsg != null)
                             throw new Exception("Directory '" + Path.GetFullPath(folder) + "' could not be deleted.\r\n" + "Exception: " + errMsg);
                     }

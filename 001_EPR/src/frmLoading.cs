@@ -91,16 +91,16 @@ namespace EPR
             StoreType
                 st = data.getReportName().ToUpper().EndsWith(
                         EPRConst.FILE_REPORT_DB
-                ) ? StoreType.Database : StoreType.File;
+                ) ? StoreType.DATABASE : StoreType.FILE;
             data.setStoreType(st);
 
             // Set text to loading label
            switch (st)
             {
-                case StoreType.Database:
+                case StoreType.DATABASE:
                     s = " from database";
                     break;
-                case StoreType.File:
+                case StoreType.FILE:
                     s = " from file";
                     break;
             }           
@@ -120,10 +120,10 @@ namespace EPR
                 // For any other report type resultPath stays null.
                 switch (tag.ReportType)
                 {
-                    case ReportType.HtmlReport:
+                    case ReportType.REPORT:
                         resultPath = profile.resultPath;
                         break;
-                    case ReportType.DeltaReport:
+                    case ReportType.DELTA:
                         resultPath = EPRConst.ResultsDelta + "\\" + profile.profileName + "\\" + tag.DeltaProfileName;
                         break;
                 }

@@ -166,10 +166,10 @@ namespace EPR {
 
                 lv_ReportSummary = DataViews.initReportListView(lv_ReportSummary);
 
-                this.advTreeEPR.Tag = new EPRNodeTag(this.advTreeEPR.Text, "", NodeType.NODE_ROOT, ReportType.NONE);
+                this.advTreeEPR.Tag = new EPRNodeTag(this.advTreeEPR.Text, "", NodeType.ROOT, ReportType.UNDEFINED);
                 this.advTreeEPR.NodeClick += new EventHandler(this.evtNodeRoot);
 
-                this.nodeReportDefinitions.Tag = new EPRNodeTag(this.nodeReportDefinitions.Text, "", NodeType.NODE_PROFILEFOLDER, ReportType.RESULT);
+                this.nodeReportDefinitions.Tag = new EPRNodeTag(this.nodeReportDefinitions.Text, "", NodeType.DEFINITION, ReportType.REPORT);
 
                 this.nodeReportDefinitions.NodeClick += new EventHandler(this.evtNodeDefinition);
 
@@ -194,7 +194,7 @@ namespace EPR {
         }
 
         public UserControl[] getUserControls() {
-            return this.arUserCtrl;
+            return arUserCtrl;
         }
         #endregion
 
@@ -486,17 +486,17 @@ namespace EPR {
 
                 switch (tag.NodeType)
                 {
-                    case NodeType.NODE_PROFILEFOLDER:
+                    case NodeType.DEFINITION:
                         nodeParent = currentNode;
                         break;
-                    case NodeType.NODE_PROFILE:
+                    case NodeType.PROFILE:
                         nodeParent = currentNode.Parent;
                         break;
 
                 }
                 // Only a folder or profile node selects a parent. For any other node type,
                 // nodeParent stays null and what addNodeReport does with it decides the outcome.
-                node = addNodeReport(tag.ProfileName, text, nodeParent, -1, NodeType.NODE_PROFILE, tag.ReportType, text);
+                node = addNodeReport(tag.ProfileName, text, nodeParent, -1, NodeType.PROFILE, tag.ReportType, text);
             }
             catch (Exception) { }
             return node;
@@ -513,37 +513,30 @@ namespace EPR {
 
                 switch (tag.NodeType)
                 {
-                    case NodeType.NODE_PROFILE:
+                    case NodeType.PROFILE:
                         // A profile node is expected to hold at least two children, with the
                         // report list at NODE_LIST. Below that count, a new report folder is
                         // created under the profile's parent.
                         nodeParent = currentNode.Nodes.Count < 2 ? null : currentNode.Nodes[(EPRNodes.NODE_LIST)];
                         if (nodeParent == null)
-                            nodeParent = addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.NODE_REPORT, ReportType.RESULT, null);
+                            nodeParent = addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.REPORTLIST, ReportType.REPORT, null);
                         break;
-                    case NodeType.NODE_DELTAPROFILE:
-                        // For a delta definition, the node after it is taken to be its report
-                        // list.
-                        nodeParent = currentNode.NextNode;
-                        if (nodeParent == null)
-                            nodeParent = addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.NODE_REPORT, ReportType.RESULT, null);
-                        break;
-                    case NodeType.NODE_REPORT:
+                    case NodeType.REPORTLIST:
                         nodeParent = currentNode;
                         break;
-                    case NodeType.NODE_REPORTITEM:
+                    case NodeType.REPORT:
                         nodeParent = currentNode.Parent;
                         break;
                 }
 
-                node = addNodeReport(tag.ProfileName, tag.DeltaProfileName, nodeParent, -1, NodeType.NODE_REPORTITEM, tag.ReportType, text);
+                node = addNodeReport(tag.ProfileName, tag.DeltaProfileName, nodeParent, -1, NodeType.REPORT, tag.ReportType, text);
                 // If the report list is the last child of its parent, a delta folder is added
                 // after it, so the layout stays report list followed by delta folder. If
                 // nodeParent is still null here, the NullReferenceException is swallowed and the
                 // method returns the node it already added.
-                if (((EPRNodeTag)nodeParent.Tag).ReportType == ReportType.RESULT && nodeParent.NextNode == null)
+                if (((EPRNodeTag)nodeParent.Tag).ReportType == ReportType.REPORT && nodeParent.NextNode == null)
                 {
-                    addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.NODE_PROFILEFOLDER, ReportType.DELTA, null);
+                    addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.DEFINITION, ReportType.DELTA, null);
                 }
             }
             catch (Exception) { }
@@ -582,7 +575,7 @@ namespace EPR {
                         }
                     }
                 }
-                DataList dataList = DBExec.getReportList(config, ReportType.RESULT, null, ref strMessage);
+                DataList dataList = DBExec.getReportList(config, ReportType.REPORT, null, out strMessage);
                 if (dataList != null)
                 {
                     for (int i = 0; i < dataList.Count; i++)
@@ -620,19 +613,19 @@ namespace EPR {
                     {
                         if (dir.Exists)
                         {
-                            addNodeReport(profileName, deltaName, node, -1, NodeType.NODE_REPORTITEM, type, dir.Name);
+                            addNodeReport(profileName, deltaName, node, -1, NodeType.REPORT, type, dir.Name);
                         }
                     }
                 }
 
                 // all reports from the database
-                DataList dataList = DBExec.getReportList(config, type, deltaName, ref strMessage);
+                DataList dataList = DBExec.getReportList(config, type, deltaName, out strMessage);
                 if (dataList != null)
                 {
                     for (int i = 0; i < dataList.Count; i++)
                     {
                         DataReport report = (DataReport)dataList.getValue(i);
-                        addNodeReport(profileName, deltaName, node, -1, NodeType.NODE_REPORTITEM, type, report.getName());
+                        addNodeReport(profileName, deltaName, node, -1, NodeType.REPORT, type, report.getName());
                     }
                 }
             }
@@ -648,16 +641,16 @@ namespace EPR {
 
             // get current reports
             if (bWithReports)
-                listReports(config, ReportType.RESULT, startNode.Nodes[EPRNodes.NODE_LIST], profileName, null, config.resultPath);
+                listReports(config, ReportType.REPORT, startNode.Nodes[EPRNodes.NODE_LIST], profileName, null, config.resultPath);
 
             // Liste Bericht-Delten
-            Node nodeDelta = addNodeReport(profileName, null, startNode, -1, NodeType.NODE_PROFILEFOLDER, ReportType.DELTA, null);
+            Node nodeDelta = addNodeReport(profileName, null, startNode, -1, NodeType.DEFINITION, ReportType.DELTA, null);
             if (config.deltaReports != null)
             {
                 foreach (ClsXmlDeltaReport xmlDelta in config.deltaReports)
                 {
                     string profileNameDelta = xmlDelta.deltaReportName;
-                    Node nodeDeltaProfile = addNodeReport(profileName, profileNameDelta, nodeDelta, -1, NodeType.NODE_PROFILE, ReportType.DELTA, null);
+                    Node nodeDeltaProfile = addNodeReport(profileName, profileNameDelta, nodeDelta, -1, NodeType.PROFILE, ReportType.DELTA, null);
 
                     listReports(config, ReportType.DELTA, nodeDeltaProfile.Nodes[EPRNodes.NODE_LIST], profileName, profileNameDelta, xmlDelta.deltaReportPath);
                 }
@@ -666,7 +659,7 @@ namespace EPR {
 
         private void fillReportList(ClsXmlConfig config, Node nodeProfile)
         {
-            listReports(config, ReportType.RESULT,
+            listReports(config, ReportType.REPORT,
                 nodeProfile.Nodes[EPRNodes.NODE_LIST], config.profileName, null, config.resultPath);
         }
         private void fillDeltaReportList(ClsXmlConfig config, Node nodeDeltaProfile)
@@ -704,7 +697,7 @@ namespace EPR {
                     // Configs with no result path are never shown in the tree.
                     if (string.IsNullOrEmpty(config.resultPath))
                         continue;
-                    DevComponents.AdvTree.Node nodeReport = addNodeReport(config.profileName, null, nodeReportDefinitions, -1, NodeType.NODE_PROFILE, ReportType.RESULT, null);
+                    DevComponents.AdvTree.Node nodeReport = addNodeReport(config.profileName, null, nodeReportDefinitions, -1, NodeType.PROFILE, ReportType.REPORT, null);
                     // The config.locked text must be "true" or "false" in any letter case,
                     // otherwise bool.Parse throws. That exception ends the whole loop and leaves
                     // the remaining profiles out of the tree. The node is added before it is
@@ -735,7 +728,7 @@ namespace EPR {
                 EPRNodeTag tag = (EPRNodeTag)currentNode.Tag;
                 switch (tag.ReportType)
                 {
-                    case ReportType.RESULT:
+                    case ReportType.REPORT:
                         lv_Summary = DataViews.getListProfiles(lv_Summary);
                         break;
                     case ReportType.DELTA:
@@ -945,15 +938,15 @@ namespace EPR {
         {
             switch (tag.NodeType)
             {
-                case NodeType.NODE_ROOT:
+                case NodeType.ROOT:
                     enableSaveCancel(true);
                     visibleButtonBarButtons(false, false, false, false, false, false, false);
                     break;
-                case NodeType.NODE_PROFILEFOLDER:
+                case NodeType.DEFINITION:
                     enableSaveCancel(false);
                     switch (tag.ReportType)
                     {
-                        case ReportType.RESULT:
+                        case ReportType.REPORT:
                             visibleButtonBarButtons(false, false, true, true, false, false, false);
                             enableButtonBarButtons(false, false, true, true, false, false, false);
                             break;
@@ -963,11 +956,11 @@ namespace EPR {
                             break;
                     }
                     break;
-                case NodeType.NODE_PROFILE:
+                case NodeType.PROFILE:
                     enableSaveCancel(true);
                     switch (tag.ReportType)
                     {
-                        case ReportType.RESULT:
+                        case ReportType.REPORT:
                             visibleButtonBarButtons(true, false, false, true, false, true, false);
                             enableButtonBarButtons(true, false, false, true, false, true, false);
                             break;
@@ -977,26 +970,11 @@ namespace EPR {
                             break;
                     }
                     break;
-                case NodeType.NODE_DELTAPROFILE:
-                    enableSaveCancel(true);
-                    switch (tag.ReportType)
-                    {
-                        case ReportType.RESULT:
-                            visibleButtonBarButtons(true, false, false, false, false, true, false);
-                            enableButtonBarButtons(true, false, false, false, false, true, false);
-                            break;
-                        case ReportType.DELTA:
-                            // For a delta definition, Clone is shown but not enabled.
-                            visibleButtonBarButtons(true, false, false, false, false, true, false);
-                            enableButtonBarButtons(false, false, false, false, false, true, false);
-                            break;
-                    }
-                    break;
-                case NodeType.NODE_REPORT:
+                case NodeType.REPORTLIST:
                     enableSaveCancel(false);
                     switch (tag.ReportType)
                     {
-                        case ReportType.RESULT:
+                        case ReportType.REPORT:
                             visibleButtonBarButtons(false, false, false, false, true, false, false);
                             enableButtonBarButtons(false, false, false, false, true, false, false);
                             break;
@@ -1006,28 +984,10 @@ namespace EPR {
                             break;
                     }
                     break;
-                case NodeType.NODE_REPORTITEM:
+                case NodeType.REPORT:
                     enableSaveCancel(false);
                     visibleButtonBarButtons(false, false, false, false, true, false, false);
                     enableButtonBarButtons(false, false, false, false, true, false, false);
-                    break;
-                case NodeType.NODE_REPORTFOLDER:
-                    enableSaveCancel(false);
-                    visibleButtonBarButtons(false, false, false, false, false, false, false);
-                    enableButtonBarButtons(false, false, false, false, false, false, false);
-                    break;
-
-
-
-                case NodeType.NODE_SETTINGS:
-                    enableSaveCancel(false);
-                    visibleButtonBarButtons(false, false, false, false, false, false, false);
-                    enableButtonBarButtons(false, false, false, false, false, false, false);
-                    break;
-                case NodeType.NODE_GENERALSETTINGS:
-                    enableSaveCancel(false);
-                    visibleButtonBarButtons(false, false, false, false, false, false, false);
-                    enableButtonBarButtons(false, false, false, false, false, false, false);
                     break;
             }
             // A locked node overrides every state set above. Save, Cancel and all bar buttons are

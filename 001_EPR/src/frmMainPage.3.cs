@@ -47,54 +47,54 @@ namespace EPR
         {
             switch (tag.NodeType)
             {
-                case NodeType.EPRRoot:
+                case NodeType.ROOT:
                     enableTabBarTabs(true, false, false, false, false, false, false, false, false, false, false, false, false, false);
                     tabMainControl.SelectedTab = tb_EPRGeneral;
                     break;
-                case NodeType.Definitions:
+                case NodeType.DEFINITION:
                     enableTabBarTabs(false, true, false, false, false, false, false, false, false, false, false, false, false, false);
                     tabMainControl.SelectedTab = tb_Summary;
                     break;
-                case NodeType.Profile:
+                case NodeType.PROFILE:
                     enableTabBarTabs(false, false, false, false, false, false, false, true, false, false, false, false, false, false);
                     tabMainControl.SelectedTab = tb_General;
                     break;
-                case NodeType.Configuration:
+                case NodeType.CONFIGURATION:
                     // A configuration node shows different tabs per report type. Delta reports get
                     // the light schedule mode and open on the delta view tab instead of General.
                     switch (tag.ReportType)
                     {
-                        case ReportType.EPR:
+                        case ReportType.REPORT:
                             enableTabBarTabs(false, false, false, false, false, false, false, true, false, true, true, true, false, true);
                             tabMainControl.SelectedTab = tb_General;
-                            scheduleControl.Mode = ScheduleControlMode.modeFull;
+                            scheduleControl.Mode = EPRScheduleControl.MODE_REPORT;
                             break;
-                        case ReportType.DeltaReport:
+                        case ReportType.DELTA:
                             enableTabBarTabs(false, false, false, false, false, false, false, true, false, false, false, true,true,true);
                             tabMainControl.SelectedTab = tb_DeltaReportView;
-                            scheduleControl.Mode = ScheduleControlMode.modeLight;
+                            scheduleControl.Mode = EPRScheduleControl.MODE_DELTA;
                             break;
                     }
                     break;
-                case NodeType.EPRList:
+                case NodeType.REPORTLIST:
                     switch (tag.ReportType)
                     {
-                        case ReportType.EPR:
+                        case ReportType.REPORT:
                             enableTabBarTabs(false, false, false, false, false, false, false, false, true, false, false, false, false, false);
                             break;
-                        case ReportType.DeltaReport:
+                        case ReportType.DELTA:
                             enableTabBarTabs(false, false, false, false, false, false, false, false, true,  false, false, false,false,false);
                             break;
                     }
                     tabMainControl.SelectedTab = tb_ReportSummary;
                     break;
-                case NodeType.EPRReport:
+                case NodeType.REPORT:
                     switch (tag.ReportType)
                     {
-                        case ReportType.EPR:
+                        case ReportType.REPORT:
                             enableTabBarTabs(false, false, true, false, false, false, false, false, false, false, false, false, false, false);
                             break;
-                        case ReportType.DeltaReport:
+                        case ReportType.DELTA:
                             enableTabBarTabs(false, false, true, false, false, false, false, false, false, false, false, false, false, false);
                             break;
                     }
@@ -102,17 +102,17 @@ namespace EPR
                     break;
                 // The three manager roles share one tab, tb_SystemManagerView; only its caption
                 // changes per role.
-                case NodeType.SystemManager:
+                case NodeType.VIEWSYSTEM:
                      tb_SystemManagerView.Text = "System Manager View";
                     enableTabBarTabs(false, false, false, true, false, false, false, false, false, false, false, false, false, false);
                     tabMainControl.SelectedTab = tb_SystemManagerView;
                     break;
-                case NodeType.TechnicalManager:
+                case NodeType.VIEWTECHNICAL:
                     tb_SystemManagerView.Text = "Technical Manager View";
                     enableTabBarTabs(false, false, false, true, false, false, false, false, false, false, false, false, false, false);
                     tabMainControl.SelectedTab = tb_SystemManagerView;
                     break;
-                case NodeType.FunctionalManager:
+                case NodeType.VIEWFUNCTIONAL:
                      tb_SystemManagerView.Text = "Functional Manager View";
                     enableTabBarTabs(false, false, false, true, false, false, false, false, false, false, false, false, false, false);
                     tabMainControl.SelectedTab = tb_SystemManagerView;
@@ -142,12 +142,12 @@ namespace EPR
                 tag.DeltaProfileName = deltaName != null ? deltaName : "";
                 switch (nodeType)
                 {
-                    case NodeType.Definitions:
+                    case NodeType.DEFINITION:
                         DevComponents.AdvTree.Node definitionNode = EPRNodes.getInstance(this).create(tag, null);
                         parent.Nodes.Add(definitionNode);
                         node = definitionNode;
                         break;
-                    case NodeType.Profile:
+                    case NodeType.PROFILE:
                         DevComponents.AdvTree.Node profileNode = EPRNodes.getInstance(this).create(tag, profileName);
                         // Child names are built as the parent name plus a 1-based position. For
                         // example, with a parent "N" that already has 2 children, the new node is
@@ -156,12 +156,12 @@ namespace EPR
                         // A profile node always gets two children, configuration first and then
                         // the report list. Other code reads these by the EPRNodes.NODE_CONFIG and
                         // NODE_LIST keys, so this order must be kept.
-                        EPRNodeTag tag2 = new EPRNodeTag(nodeText, profileName, NodeType.Configuration, reportType);
+                        EPRNodeTag tag2 = new EPRNodeTag(nodeText, profileName, NodeType.CONFIGURATION, reportType);
                         tag2.DeltaProfileName = deltaName != null ? deltaName : "";
                         DevComponents.AdvTree.Node configNode = EPRNodes.getInstance(this).create(tag2, null);
                         configNode.Name = profileNode.Name + (profileNode.Nodes.Count != 0 ? (profileNode.Nodes.Count + 1).ToString() : "1");
                         profileNode.Nodes.Add(configNode);
-                        tag2 = new EPRNodeTag(nodeText, profileName, NodeType.EPRList, reportType);
+                        tag2 = new EPRNodeTag(nodeText, profileName, NodeType.REPORTLIST, reportType);
                         tag2.DeltaProfileName = deltaName != null ? deltaName : "";
                         DevComponents.AdvTree.Node listNode = EPRNodes.getInstance(this).create(tag2, null);
                         listNode.Name = profileNode.Name + (profileNode.Nodes.Count != 0 ? (profileNode.Nodes.Count + 1).ToString() : "1");
@@ -174,12 +174,12 @@ namespace EPR
                         }
                         node = profileNode;
                         break;
-                    case NodeType.EPRList:
+                    case NodeType.REPORTLIST:
                         DevComponents.AdvTree.Node settingNode = EPRNodes.getInstance(this).create(tag, null);
                         parent.Nodes.Add(settingNode);
                         node = settingNode;
                         break;
-                    case NodeType.EPRReport:
+                    case NodeType.REPORT:
                         DevComponents.AdvTree.Node eprNode = EPRNodes.getInstance(this).create(tag, nodeText);
                         eprNode.Name = parent.Name + (parent.Nodes.Count != 0 ? (parent.Nodes.Count + 1).ToString() : "1");
                         parent.Nodes.Add(eprNode);
@@ -313,7 +313,7 @@ namespace EPR
                 if (tag == null)
                     throw new Exception("Node tag is null!"); 
                 bool bDeleteLinksAvailable = false;
-                if (tag.NodeType == NodeType.Configuration)
+                if (tag.NodeType == NodeType.CONFIGURATION)
                 {
                     // Store-system and analyze settings stay editable only while no reports exist:
                     // the next sibling has no children and the profile's report list node is
@@ -322,10 +322,10 @@ namespace EPR
                     if (bDeleteLinksAvailable)
                         bDeleteLinksAvailable = currentNode.Parent.Nodes[EPRNodes.NODE_LIST].Nodes.Count > 0 ? false : true;
                 }
-                eprStoreControl.Mode = ViewMode.modeStore;
+                eprStoreControl.Mode = EPRGeneralControl.MODE_STORE;
                 switch (tag.ReportType)
                 {
-                    case ReportType.EPR:
+                    case ReportType.REPORT:
                         #region analyze settings
                         analyzeControl.fillValues(config);
                         #endregion
@@ -343,7 +343,7 @@ namespace EPR
                         eprStoreControl.enableGroupStoreSystem(bDeleteLinksAvailable);
                         analyzeControl.enableValues(bDeleteLinksAvailable);
                         break;
-                    case ReportType.DeltaReport:
+                    case ReportType.DELTA:
                         // For a delta profile, the base profile supplies comparison data while the
                         // delta profile supplies schedule, notification and general fields. If the
                         // delta profile is null, the resulting exception is only logged.
@@ -448,7 +448,7 @@ namespace EPR
             string sError2 = null;
             try
             {
-                if (((EPRNodeTag)currentNode.Tag).NodeType == NodeType.EPRRoot)
+                if (((EPRNodeTag)currentNode.Tag).NodeType == NodeType.ROOT)
                 {
                     // When bForce is false, the settings are reloaded instead of saved, which
                     // throws away unsaved edits on the root page. In that case no error text is
@@ -491,10 +491,10 @@ namespace EPR
                 tag = (EPRNodeTag)currentNode.Tag;  
                 switch (tag.NodeType)
                 {
-                    case NodeType.Profile:
+                    case NodeType.PROFILE:
                         bIsEdited = this.generalTabControl.isEdited(); 
                         break;
-                    case NodeType.Configuration:
+                    case NodeType.CONFIGURATION:
                         // A configuration counts as edited if any of its tab controls reports a
                         // change, including controls that belong to the other report type.
                         bIsEdited = generalTabControl.isEdited() || notifyControl.isEdited() ||
@@ -545,7 +545,7 @@ namespace EPR
 
                 // Delta results are nested one level deeper, under the base profile name and then
                 // the delta profile name.
-                string reportPath = tag.ReportType != ReportType.DeltaReport ? EPRConst.Results + "\\" + tag.ProfileName : EPRConst.ResultsDelta + "\\" + tag.ProfileName + "\\" + tag.DeltaProfileName;
+                string reportPath = tag.ReportType != ReportType.DELTA ? EPRConst.Results + "\\" + tag.ProfileName : EPRConst.ResultsDelta + "\\" + tag.ProfileName + "\\" + tag.DeltaProfileName;
                 // check for files 
 
                 if (Directory.Exists(reportPath))
@@ -601,8 +601,8 @@ namespace EPR
             {
                 // Context menu items are addressed by position, so reordering the menu changes
                 // which item these lines enable.
-                ctxMenuProfile.Items[1].Enabled = ((EPRNodeTag)node.Tag).ReportType != ReportType.DeltaReport ?  true : false;
-                ctxMenuProfile.Items[2].Enabled = ((EPRNodeTag)node.Tag).NodeType != NodeType.Configuration ? true : false;
+                ctxMenuProfile.Items[1].Enabled = ((EPRNodeTag)node.Tag).ReportType != ReportType.DELTA ?  true : false;
+                ctxMenuProfile.Items[2].Enabled = ((EPRNodeTag)node.Tag).NodeType != NodeType.CONFIGURATION ? true : false;
                 DevComponents.AdvTree.TreeNodeMouseEventArgs m = (DevComponents.AdvTree.TreeNodeMouseEventArgs)e;
                 if (m.Button == System.Windows.Forms.MouseButtons.Right)
                 {
@@ -619,7 +619,7 @@ namespace EPR
             checkSavings();
             this.currentNode = (DevComponents.AdvTree.Node)sender;
             nodeSettings(currentNode);
-            eprGeneralControl.Mode = ViewMode.modeRead;
+            eprGeneralControl.Mode = EPRGeneralControl.MODE_EPR;
         }
         public void evtNodeDefinition(object sender, EventArgs e)
         {
@@ -683,7 +683,7 @@ namespace EPR
             checkSavings();
             this.currentNode = (DevComponents.AdvTree.Node)sender;
             this.nodeSettings(this.currentNode);
-            ReportViewEntry ar = (ReportViewEntry)this.arUserCtrl[EPRConst.CTRL_REPORTVIEWENTRY];
+            ReportViewEntry ar = (ReportViewEntry)arUserCtrl[EPRConst.CTRL_REPORTVIEWENTRY];
 
             ar.setReportNode(currentNode, this);
 
@@ -807,10 +807,10 @@ namespace EPR
         {
             switch (type)
             {
-                case ReportType.EPR:
+                case ReportType.REPORT:
                     doCreateProfile(); // action is in doCreateProfile 
                     break;
-                case ReportType.DeltaReport:
+                case ReportType.DELTA:
                     doCreateDeltaProfile();
                     break;
             }
@@ -827,10 +827,10 @@ namespace EPR
                     string profileName = frmCRP.profileName();
                     // A negative index makes addNodeReport attach the new profile itself. The
                     // delta definitions node is then added under the same profile.
-                    DevComponents.AdvTree.Node profile = this.addNodeReport(profileName, null, nodeReportDefinitions, -1, NodeType.Profile, ReportType.EPR, null); // add profile that has been created
+                    DevComponents.AdvTree.Node profile = this.addNodeReport(profileName, null, nodeReportDefinitions, -1, NodeType.PROFILE, ReportType.REPORT, null); // add profile that has been created
                     this.currentNode = profile.Nodes[EPRNodes.NODE_CONFIG];
                     this.evtNodeConfiguration(currentNode, null); // start new profile
-                    this.addNodeReport(profileName, null, currentNode.Parent, -1, NodeType.Definitions, ReportType.DeltaReport, null); // add delta definitions
+                    this.addNodeReport(profileName, null, currentNode.Parent, -1, NodeType.DEFINITION, ReportType.DELTA, null); // add delta definitions
                 }
             }
             catch (Exception ex)
@@ -878,10 +878,10 @@ namespace EPR
         {
             switch (((EPRNodeTag)currentNode.Tag).ReportType)
             {
-                case ReportType.EPR:
+                case ReportType.REPORT:
                     doRunReport();
                     break;
-                case ReportType.DeltaReport:
+                case ReportType.DELTA:
                     doRunDeltaReport();
                     break;
             }

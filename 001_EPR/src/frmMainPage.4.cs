@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using EPRLibrary;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
+using DevComponents.DotNetBar.Controls;
 using System.ServiceProcess;
 using System.Management;
 
@@ -131,9 +132,9 @@ namespace EPR
                 if (DialogResult.OK == frm.ShowDialog())
                 {
                     ClsXmlConfig xml = frm.getCloneProfile();
-                    // Index -1 and the REPORT_CONFIG type add the clone as a plain profile under
+                    // Index -1 and the REPORT type add the clone as a plain profile under
                     // the definitions node.
-                    Node node = addNodeReport(xml.profileName, null, nodeReportDefinitions, -1, NodeType.PROFILE, ReportType.REPORT_CONFIG, null);
+                    Node node = addNodeReport(xml.profileName, null, nodeReportDefinitions, -1, NodeType.PROFILE, ReportType.REPORT, null);
                     fillReports(xml, node, true);
 
                     // After cloning, the configuration child becomes the selection so its settings
@@ -150,17 +151,17 @@ namespace EPR
 
         private void actionDeleteProfile()
         {
-            // Only REPORT_CONFIG and REPORT_CONFIG_DELTA are handled; any other report type does
+            // Only REPORT and DELTA are handled; any other report type does
             // nothing.
             ReportType rt = ((EPRNodeTag)currentNode.Tag).ReportType;
             switch (rt)
             {
-                case ReportType.REPORT_CONFIG:
+                case ReportType.REPORT:
                     {
                         doDeleteProfile();
                     }
                     break;
-                case ReportType.REPORT_CONFIG_DELTA:
+                case ReportType.DELTA:
                     {
                         doDeleteDeltaProfile();
                     }
@@ -268,13 +269,13 @@ namespace EPR
 
             switch (rt)
             {
-                case ReportType.REPORT_CONFIG:
+                case ReportType.REPORT:
                     {
                         doDeleteReport();
                     }
                     break;
 
-                case ReportType.REPORT_CONFIG_DELTA:
+                case ReportType.DELTA:
                     {
                         doDeleteDeltaReport();
                     }
@@ -299,7 +300,7 @@ namespace EPR
                 curTag = (EPRNodeTag)curNode.Tag;
                 // A report list node is its own parent list; a single report node hangs under one,
                 // so its parent is the list that gets refreshed afterwards.
-                listNode = (curTag.NodeType == NodeType.REPORT_LIST) ? curNode : curNode.Parent;
+                listNode = (curTag.NodeType == NodeType.REPORTLIST) ? curNode : curNode.Parent;
 
                 if (lv_ReportSummary.SelectedItems.Count > 0)
                 {
@@ -311,8 +312,8 @@ namespace EPR
                     // With nothing selected in the list view, a report list node means "delete
                     // all" (no folder name) and a single report node means "delete this report",
                     // named by its tree text.
-                    sFolderName = (curTag.NodeType == NodeType.REPORT_LIST) ? null : curNode.Text;
-                    bFolderSelected = (curTag.NodeType == (NodeType.REPORT_LIST)) ? true : false;
+                    sFolderName = (curTag.NodeType == NodeType.REPORTLIST) ? null : curNode.Text;
+                    bFolderSelected = (curTag.NodeType == (NodeType.REPORTLIST)) ? true : false;
                 }
 
 
@@ -376,7 +377,7 @@ namespace EPR
                 curTag = (EPRNodeTag)curNode.Tag;
                 // Same rule as the non-delta path: the list node is either the current node or the
                 // parent of the selected report.
-                listNode = (curTag.NodeType == NodeType.REPORT_LIST) ? curNode : curNode.Parent;
+                listNode = (curTag.NodeType == NodeType.REPORTLIST) ? curNode : curNode.Parent;
 
                 if (lv_ReportSummary.SelectedItems.Count > 0)
                 {
@@ -387,8 +388,8 @@ namespace EPR
                 {
                     // With no selection, a report list node means "delete all delta reports" and
                     // sFolderName stays null.
-                    sFolderName = (curTag.NodeType == NodeType.REPORT_LIST) ? null : curNode.Text;
-                    bFolderSelected = (curTag.NodeType == (NodeType.REPORT_LIST)) ? true : false;
+                    sFolderName = (curTag.NodeType == NodeType.REPORTLIST) ? null : curNode.Text;
+                    bFolderSelected = (curTag.NodeType == (NodeType.REPORTLIST)) ? true : false;
                 }
 
                 // Delta deletes use codes 4 (all) and 6 (single), unlike 3 and 5 for plain
@@ -439,7 +440,7 @@ namespace EPR
                 {
                     case NodeType.PROFILE:
                         node = currentNode.Nodes[EPRNodes.NODE_LIST]; break;
-                    case NodeType.REPORT_LIST:
+                    case NodeType.REPORTLIST:
                         node = currentNode; break;
                 }
 
@@ -486,12 +487,12 @@ namespace EPR
 
         private void btnCreateDeltaProfile_Click(object sender, EventArgs e)
         {
-            actionCreateProfile(ReportType.REPORT_CONFIG_DELTA);
+            actionCreateProfile(ReportType.DELTA);
         }
 
         private void btnCreateProfile_Click(object sender, EventArgs e)
         {
-            actionCreateProfile(ReportType.REPORT_CONFIG);
+            actionCreateProfile(ReportType.REPORT);
         }
 
         private void btnDeleteProfile_Click(object sender, EventArgs e)
@@ -538,21 +539,15 @@ namespace EPR
                 switch (curTag.NodeType)
                 {
                     // save general settings
-                    case NodeType.SETTINGS:
+                    case NodeType.ROOT:
                         {
                             actionSaveSettings(true);
                         }
                         break;
 
-                    // Delta and plain configuration nodes are saved the same way; the tag tells
+                    // Delta and plain configuration nodes are both CONFIGURATION nodes; the tag tells
                     // actionSaveProfile which one it is.
-                    case NodeType.REPORT_CONFIG:
-                        {
-                            actionSaveProfile(curTag);
-                        }
-                        break;
-
-                    case NodeType.REPORT_CONFIG_DELTA:
+                    case NodeType.CONFIGURATION:
                         {
                             actionSaveProfile(curTag);
                         }
@@ -572,24 +567,17 @@ namespace EPR
                 EPRNodeTag curTag = (EPRNodeTag)currentNode.Tag;
                 switch (curTag.NodeType)
                 {
-                    case NodeType.SETTINGS:
+                    case NodeType.ROOT:
                         {
                             eprGeneralControl.loadEPRSettings();
                             eprNotificationControl.loadEPRSettings();
                         }
                         break;
 
-                    case NodeType.REPORT_CONFIG:
+                    case NodeType.CONFIGURATION:
                         {
                             // Cancel reloads the profile from disk into xmlConfig and then refills
                             // the controls, discarding any edits.
-                            loadProfile(curTag.ProfileName);
-                            setProfileDetails(xmlConfig, currentNode);
-                        }
-                        break;
-
-                    case NodeType.REPORT_CONFIG_DELTA:
-                        {
                             loadProfile(curTag.ProfileName);
                             setProfileDetails(xmlConfig, currentNode);
                         }

@@ -113,8 +113,8 @@ namespace EPR
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
         private DevComponents.DotNetBar.TabItem tb_ScheduleReport;
         /// <summary>
-        /// Two schedule-related fields with different types, EPRScheduleControl here and
-        /// ScheduleControl below; they are distinct controls and not aliases of one another.
+        /// Two schedule fields of the same type, EPRScheduleControl; scheduleControl1 below is a
+        /// separate, older instance.
         /// </summary>
         private EPR.EPRControls.EPRScheduleControl scheduleControl;
         private EPR.EPRControls.ReportViewEntry reportViewEntry;
@@ -125,7 +125,7 @@ namespace EPR
         private DevComponents.DotNetBar.ButtonItem btnMenuHelpAbout;
         private DeltaCompareControl compareControl;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel3;
-        private ScheduleControl scheduleControl1;
+        private EPR.EPRControls.EPRScheduleControl scheduleControl1;
         private DevComponents.DotNetBar.TabItem tabItem1;
         private DevComponents.DotNetBar.TabControl tabSettingsControl;
         private DevComponents.DotNetBar.TabControlPanel tbPanelNotification;

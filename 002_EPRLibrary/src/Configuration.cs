@@ -742,3 +742,33 @@ public class ClsXmlCompare {
         }
     }
 }
+
+/// <remarks>
+/// The schedule of a profile or of a delta report. XMLHandler reads and writes it by hand, and the
+/// GUI and XMLHandler fill the seven daily entries by index, so the daily arrays come allocated.
+/// </remarks>
+[System.SerializableAttribute()]
+public class ClsXmlSchedule {
+    
+    public enum MonthType { OnDay, OnDate }
+    
+    public string Version { get; set; }
+    public string ScheduleEnabled { get; set; }
+    public string ScheduleType { get; set; }
+    
+    public string DailyEnabled { get; set; }
+    public string[] DailyExecute { get; set; } = new string[7];
+    public string[] DailyDay { get; set; } = new string[7];
+    public string[] DailyTime { get; set; } = new string[7];
+    
+    public string WeeklyEnabled { get; set; }
+    public string WeeklyDay { get; set; }
+    public string WeeklyTime { get; set; }
+    
+    public string MonthlyEnabled { get; set; }
+    public string MonthlyType { get; set; }
+    public string MonthlyFirst { get; set; }
+    public string MonthlyLast { get; set; }
+    public string MonthlyDay { get; set; }
+    public string MonthlyTime { get; set; }
+}

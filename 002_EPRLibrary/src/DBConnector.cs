@@ -707,7 +707,7 @@ namespace EPRLibrary
         // input: name, EPRSqlParameter[], optional DataTable
         // output: int
         //
-        public int executeStoredProcedure(String name, EPRSqlParameter[] arParam, DataTable table)
+        public int executeStoredProcedure(String name, EPRSqlParameter[] arParam, DataTable table = null)
         {
             int size = 0;
 

@@ -79,7 +79,7 @@ namespace EPRLibrary
             return (table);
         }
 
-        public static System.Data.DataTable addRow(System.Data.DataTable table, string path, string user, string permission, string inherit, string groupInAcl, string membershipPath, string allow, string rowtype, string change,string propagation)
+        public static System.Data.DataTable addRow(System.Data.DataTable table, string path, string user, string permission, string inherit, string groupInAcl, string membershipPath, string allow, string rowtype, string change = null, string propagation = "")
         {
             try
             {
@@ -184,10 +184,10 @@ namespace EPRLibrary
                 // resultPath\reportName\profileName plus the CSV suffix.
                 StoreType type = reportName.ToUpper().EndsWith(EPRConst.FILE_REPORT_DB) ? StoreType.DATABASE : StoreType.FILE;
                 // A non-empty delta report name switches to a delta load.
-                ReportType reportType = string.IsNullOrEmpty(deltaReportName) ? ReportType.ACL : ReportType.DELTA;
+                ReportType reportType = string.IsNullOrEmpty(deltaReportName) ? ReportType.REPORT : ReportType.DELTA;
 
                 string filePath = resultPath + "\\" + reportName;
-                string filePathSink = resultPath + "\\" + reportName + "\\" + config.profileName + EPRConst.FILE_SUFFIX_CSV;
+                string filePathSink = resultPath + "\\" + reportName + "\\" + EPRHelper.replaceUmlaut(config.profileName) + EPRConst.FILE_SUFFIX_CSV;
 
                 switch (type)
                 {
@@ -219,10 +219,10 @@ namespace EPRLibrary
             try
             {
                 StoreType type = (data.getReportName().ToUpper().EndsWith(EPRConst.FILE_REPORT_DB)) ? StoreType.DATABASE : StoreType.FILE;
-                ReportType reportType = string.IsNullOrEmpty(deltaReportName) ? ReportType.ACL : ReportType.DELTA;
+                ReportType reportType = string.IsNullOrEmpty(deltaReportName) ? ReportType.REPORT : ReportType.DELTA;
 
                 string filePathSource = resultPath + "\\" + data.getReportName();
-                string filePathSink = resultPath + "\\" + data.getReportName() + "\\" + config.profileName + EPRConst.FILE_SUFFIX_CSV;
+                string filePathSink = resultPath + "\\" + data.getReportName() + "\\" + EPRHelper.replaceUmlaut(config.profileName) + EPRConst.FILE_SUFFIX_CSV;
 
                 switch (type)
                 {

@@ -62,7 +62,7 @@ namespace EPRLibrary
         {
             profile = xmlConfig;
             this.xmlDeltaReport = xmlDeltaReport;
-            String configPath = EPRConst.Profiles + "\\" + xmlConfig.profileName + ".xml";
+            String configPath = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(xmlConfig.profileName) + ".xml";
         }
         #endregion
         #region Observers

@@ -2,7 +2,6 @@ namespace EPRLibrary
 {
     using System;
     using System.Windows.Forms;
-    using nsLicense;
     using System.IO;
 
     /// CLASS:       EPRLicenseHelper

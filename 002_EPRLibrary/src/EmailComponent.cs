@@ -107,7 +107,7 @@ namespace EPRLibrary
             string rName = resultName;
             // Profile and delta names are joined with a slash, e.g. "P1" and "D1" give "P1/D1".
             string pName = (delta != null) ? config.profileName + "/" + delta.deltaReportName : config.profileName;
-            ReportType reportType = (delta != null) ? ReportType.DELTA : ReportType.STANDARD;
+            ReportType reportType = (delta != null) ? ReportType.DELTA : ReportType.REPORT;
             StoreType storeType = XMLHandler.getStoreType(config);
 
             string result = (bSuccess) ? "success" : "failed";

@@ -502,11 +502,11 @@ namespace EPRLibrary
 				{
 					case ReportType.REPORT:
 						newFile = config.resultPath + "\\" + reportName + "\\"
-							+ config.profileName + EPRConst.FILE_SUFFIX_CSV;
+							+ EPRHelper.replaceUmlaut(config.profileName) + EPRConst.FILE_SUFFIX_CSV;
 						break;
 					case ReportType.DELTA:
 						newFile = delta.deltaReportPath + "\\" + reportName + "\\"
-							+ config.profileName + EPRConst.FILE_SUFFIX_CSV;
+							+ EPRHelper.replaceUmlaut(config.profileName) + EPRConst.FILE_SUFFIX_CSV;
 						break;
 				}
 			}

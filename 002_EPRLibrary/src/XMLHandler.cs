@@ -509,10 +509,7 @@ namespace EPRLibrary
             {
                 XmlDocument doc = new XmlDocument();
 
-                // The file name is built from profileName without the umlaut replacement that
-                // createProfileXML applies. A name containing umlauts therefore points at a
-                // different file than the one created, and the load fails.
-                string xmlFileName = EPRConst.Profiles + "\\" + profile.profileName + ".xml";
+                string xmlFileName = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(profile.profileName) + ".xml";
 
                 textReader = new XmlTextReader(xmlFileName);
                 // A null resolver stops external entities and DTD references from being fetched
@@ -931,7 +928,7 @@ namespace EPRLibrary
             {
                 XmlDocument doc = new XmlDocument();
 
-                string xmlFileName = EPRConst.Profiles + "\\" + profileName + ".xml";
+                string xmlFileName = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(profileName) + ".xml";
 
                 XmlTextReader textReader = new XmlTextReader(xmlFileName);
                 textReader.XmlResolver = null;
@@ -998,7 +995,7 @@ namespace EPRLibrary
             {
                 XmlDocument doc = new XmlDocument();
 
-                string xmlFileName = EPRConst.Profiles + "\\" + profileName + ".xml";
+                string xmlFileName = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(profileName) + ".xml";
 
                 XmlTextReader textReader = new XmlTextReader(xmlFileName);
                 textReader.XmlResolver = null;

@@ -95,7 +95,7 @@ namespace EPR.EPRControls
 		public const int MODE_REPORT = 1;
 		public const int MODE_DELTA = 2;
 		private int mode = MODE_REPORT;
-		private EPRLibrary.ReportType modeType = EPRLibrary.ReportType.Statistic;
+		private EPRLibrary.ReportType modeType = EPRLibrary.ReportType.REPORT;
 
 		private bool bEdited = false;
 
@@ -1277,13 +1277,13 @@ namespace EPR.EPRControls
 				{
 					case MODE_REPORT: {
 										mode = value;
-										this.modeType = EPRLibrary.ReportType.Statistic;
+										this.modeType = EPRLibrary.ReportType.REPORT;
 										style = DevComponents.DotNetBar.eCheckBoxStyle.CheckBox; 
 										break;
 									  }
 					case MODE_DELTA:  {
 										mode = value; 
-										this.modeType = EPRLibrary.ReportType.KPI; 
+										this.modeType = EPRLibrary.ReportType.DELTA; 
 										// In delta mode the Daily, Weekly and Monthly options act
 										// as radio buttons, so only one frequency can be chosen.
 										style = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;

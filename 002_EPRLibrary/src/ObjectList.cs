@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace EPRLibrary
+{
+    /// <summary>
+    /// Step 1 of a report run: lists the profile's folders and, where the folder asks for it,
+    /// their subfolders down to its subfolder level. A trial licence stops the list at its limit.
+    /// </summary>
+    public class ObjectList
+    {
+        private ClsXmlConfig config = null;
+        private List<string> list = new List<string>();
+        private EPRSender sender = new EPRSender();
+        private bool bIsAttached = false;
+        private bool bResult = false;
+        private bool bException = false;
+        private string lastException = "";
+        private volatile bool bCancel = false;
+        private int limit = 0;
+
+        public ObjectList(ClsXmlConfig config)
+        {
+            this.config = config;
+        }
+
+        public void setObserver(EPRObserver observer)
+        {
+            if (observer != null)
+            {
+                sender.attach(observer);
+                bIsAttached = true;
+            }
+        }
+
+        public EPRSender getSender()
+        { return sender; }
+
+        public void cancel()
+        { bCancel = true; }
+
+        public List<string> getList()
+        { return list; }
+
+        public bool isResult()
+        { return bResult; }
+
+        public bool isException()
+        { return bException; }
+
+        public string getLastException()
+        { return lastException; }
+
+        public void run()
+        {
+            try
+            {
+                limit = EPRLicenseHelper.getLimitNumber();
+                foreach (ClsXmlFolderResources folder in config.storeSystem.folders)
+                {
+                    if (!Directory.Exists(folder.folderPath))
+                        throw new DirectoryNotFoundException("Folder '" + folder.folderPath + "' does not exist.");
+                    addFolder(folder.folderPath, folder.subFolders ? folder.subFolderLevel : 0);
+                }
+                bResult = true;
+            }
+            catch (Exception e)
+            {
+                bException = true;
+                lastException = e.Message;
+                ErrorLog.Exceptions(e.Message + " traced at ObjectList.run()");
+            }
+            finally
+            {
+                sender.clear();
+            }
+        }
+
+        private void addFolder(string path, int levels)
+        {
+            if (bCancel)
+                throw new Exception("ObjectList has been cancelled!");
+            if (limit > 0 && list.Count >= limit)
+                return;
+
+            list.Add(path);
+            if (bIsAttached)
+                sender.sendMessage(new ObserverMessage(list.Count, 0, 0, path));
+
+            if (levels <= 0)
+                return;
+            string[] subFolders = new string[0];
+            try
+            {
+                subFolders = Directory.GetDirectories(path);
+            }
+            catch (Exception e)
+            {
+                ErrorLog.Exceptions(e.Message + " traced at ObjectList.addFolder()");
+            }
+            Array.Sort(subFolders, StringComparer.Ordinal);
+            foreach (string subFolder in subFolders)
+                addFolder(subFolder, levels - 1);
+        }
+    }
+}
