@@ -30,7 +30,14 @@ namespace EPR
                 {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
-                    Application.Run(new frmMainPage());
+                    // The splash paints start-up progress while the main page initialises and
+                    // closes when the main page shows.
+                    frmSplash splash = new frmSplash();
+                    splash.Show();
+                    splash.setText("Loading report definitions ...");
+                    frmMainPage main = new frmMainPage();
+                    main.Shown += delegate { splash.Close(); };
+                    Application.Run(main);
                 }
             }
             catch (Exception ex)

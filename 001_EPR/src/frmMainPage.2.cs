@@ -173,11 +173,11 @@ namespace EPR {
 
                 this.nodeReportDefinitions.NodeClick += new EventHandler(this.evtNodeDefinition);
 
+                // currentNode must be set before loadTreeEPR, evtNodeRoot and the button logic
+                // run, because they read its Tag.
+                this.currentNode = this.advTreeEPR;
                 loadTreeEPR();
 
-                // currentNode must be set before evtNodeRoot and the button logic run, because
-                // they read its Tag.
-                this.currentNode = this.advTreeEPR;
                 this.evtNodeRoot(this.advTreeEPR, null);
 
                 // Preload NotifySettings

@@ -142,9 +142,12 @@ namespace DevComponents.DotNetBar
 
         public void SetContextMenuEx(Control control, BaseItem popupItem)
         {
+            ContextMenuStrip menu = new ContextMenuStrip();
             control.MouseClick += (s, e) =>
             {
-                if (e.Button == MouseButtons.Right) ((ToolStripDropDownItem)popupItem.Item).DropDown.Show(control, e.Location);
+                if (e.Button != MouseButtons.Right) return;
+                foreach (BaseItem i in popupItem.SubItems) menu.Items.AddRange(i.Parts);
+                menu.Show(control, e.Location);
             };
         }
         public void BeginInit() { }
