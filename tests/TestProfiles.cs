@@ -4,6 +4,10 @@ using System.IO;
 using System.Threading;
 using EPRLibrary;
 
+// The library keeps one result queue and one DB connection per process, as the programs run one
+// job at a time: so do the tests.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EPR.Tests
 {
     /// <summary>Profiles and report runs the tests share, built the way the GUI builds them.</summary>
@@ -50,6 +54,10 @@ namespace EPR.Tests
             config.profileName = name;
             config.profileType = ProfileType.FileSystem.ToString();
             config.resultPath = EPRConst.Results + "\\" + name;
+            // Each test starts without the reports of an earlier run.
+            foreach (string old in new[] { EPRConst.Results + "/" + name, EPRConst.ResultsDelta + "/" + name })
+                if (Directory.Exists(old))
+                    Directory.Delete(old, true);
             config.locked = "False";
             config.description = "test profile";
             config.storeSystem = new ClsXmlStoreSystem();

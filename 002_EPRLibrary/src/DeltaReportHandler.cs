@@ -448,11 +448,10 @@ namespace EPRLibrary
                 }
                 else if (backupTable.Rows.Count > 0 && lastTable.Rows.Count == 0)
                 {
-                    // Here the loaded table itself gets the Change column, and unlike the
-                    // two-sided case the result has no Num column. When both tables are empty,
-                    // secondTable stays an empty table with no columns and is reported as no
-                    // difference.
-                    firstTable = backupTable;
+                    // Here a numbered copy of the loaded table gets the Change column, with Num
+                    // first as in the two-sided case. When both tables are empty, secondTable
+                    // stays an empty table with no columns and is reported as no difference.
+                    firstTable = DataHandler.convert(backupTable, 0);
                     if (firstTable.Columns.Contains("Change")) firstTable.Columns.Remove("Change");
                     DataColumn c = new DataColumn();
                     c.ColumnName = "Change";
@@ -463,7 +462,7 @@ namespace EPRLibrary
                 }
                 else if (backupTable.Rows.Count == 0 && lastTable.Rows.Count > 0)
                 {
-                    secondTable = lastTable;
+                    secondTable = DataHandler.convert(lastTable, 0);
                     if (secondTable.Columns.Contains("Change")) secondTable.Columns.Remove("Change");
                     DataColumn c = new DataColumn();
                     c.ColumnName = "Change";

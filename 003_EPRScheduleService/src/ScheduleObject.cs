@@ -8,7 +8,7 @@ namespace EPRScheduleService
     /// </summary>
     public class ScheduleObject
     {
-        private ReportType type = ReportType.NORMAL;
+        private ReportType type = ReportType.REPORT;
         private ClsXmlConfig profile = null;
         private ClsXmlDeltaReport delta = null;
         private ClsXmlSchedule schedule = null;
@@ -17,7 +17,7 @@ namespace EPRScheduleService
         private string execTime = "";
 
         /// <summary>
-        /// Leaves type NORMAL, settings null and both names empty.
+        /// Leaves type REPORT, settings null and both names empty.
         /// </summary>
         public ScheduleObject()
         {

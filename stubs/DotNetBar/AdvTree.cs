@@ -29,7 +29,7 @@ namespace DevComponents.AdvTree
     /// with Node.SetSelectedCell, which raises nothing. Disabled or hidden-expander nodes can't be
     /// selected or expanded by the user.
     /// </summary>
-    public class AdvTree : Control, ISupportInitialize
+    public class AdvTree : Control
     {
         readonly TreeView view = new TreeView { Dock = DockStyle.Fill, HideSelection = false, ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit } };
         bool byCode;
@@ -78,9 +78,6 @@ namespace DevComponents.AdvTree
             if (!view.ImageList.Images.ContainsKey(key)) view.ImageList.Images.Add(key, image);
             return key;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class Node
@@ -148,8 +145,8 @@ namespace DevComponents.AdvTree
             get => TreeNode.IsExpanded;
             set
             {
-                if (TreeControl == null) return;
-                TreeControl.ByCode(() => { if (value) TreeNode.Expand(); else TreeNode.Collapse(); });
+                Action a = () => { if (value) TreeNode.Expand(); else TreeNode.Collapse(); };
+                if (TreeControl == null) a(); else TreeControl.ByCode(a);
             }
         }
 
@@ -178,8 +175,6 @@ namespace DevComponents.AdvTree
 
         internal NodeCollection(Node owner, AdvTree tree) { this.owner = owner; this.tree = tree; }
         TreeNodeCollection Target => owner != null ? owner.TreeNode.Nodes : tree.TreeNodes;
-
-        public void AddRange(Node[] nodes) { foreach (Node n in nodes) Add(n); }
 
         protected override void InsertItem(int index, Node item)
         {

@@ -134,7 +134,10 @@ namespace DevComponents.DotNetBar
     /// <summary>Hidden holder of popup items: a right click on a control shows the item's sub items.</summary>
     public class ContextMenuBar : Control, ISupportInitialize
     {
-        public ContextMenuBar() { Visible = false; Items = new SubItemsCollection(null); }
+        // The popup items' owner: their drop-downs need a parent strip to be shown.
+        readonly ContextMenuStrip holder = new ContextMenuStrip();
+
+        public ContextMenuBar() { Visible = false; Items = new SubItemsCollection(holder.Items); }
         public SubItemsCollection Items { get; }
         public bool AntiAlias { get; set; }
         public bool Stretch { get; set; }
@@ -142,12 +145,9 @@ namespace DevComponents.DotNetBar
 
         public void SetContextMenuEx(Control control, BaseItem popupItem)
         {
-            ContextMenuStrip menu = new ContextMenuStrip();
-            control.MouseClick += (s, e) =>
+            control.MouseUp += (s, e) =>
             {
-                if (e.Button != MouseButtons.Right) return;
-                foreach (BaseItem i in popupItem.SubItems) menu.Items.AddRange(i.Parts);
-                menu.Show(control, e.Location);
+                if (e.Button == MouseButtons.Right) ((ToolStripDropDownItem)popupItem.Item).DropDown.Show(control, e.Location);
             };
         }
         public void BeginInit() { }

@@ -101,7 +101,7 @@ namespace DevComponents.DotNetBar
         }
 
         public void BeginInit() { }
-        public void EndInit() { if (selected == null && Tabs.Count > 0) SelectedTab = Tabs[0]; }
+        public void EndInit() { }
     }
 
     public class TabsCollection : Collection<TabItem>
@@ -113,6 +113,7 @@ namespace DevComponents.DotNetBar
             base.InsertItem(index, item);
             item.Owner = owner;
             owner.AddButton(item.Button);
+            if (owner.SelectedTab == null) owner.SelectedTab = item;
         }
     }
 
@@ -366,7 +367,8 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, Text, new Font(Font, FontStyle.Bold), new Rectangle(2, 0, Width - 4, Padding.Top), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            using (Font bold = new Font(Font, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, Text, bold, new Rectangle(2, 0, Width - 4, Padding.Top), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         public Color CanvasColor { get; set; }

@@ -63,7 +63,7 @@ partial class Session
                 for (byte[] m; (m = Read(out int type, out int status)) != null; Flush())
                 {
                     var r = new BinaryReader(new MemoryStream(m));
-                    if (type != 0x12 && type != 0x10) r.ReadBytes(r.ReadInt32() - 4); // ALL_HEADERS
+                    if (type == 1 || type == 3 || type == 0x0E) r.ReadBytes(r.ReadInt32() - 4); // ALL_HEADERS
                     if ((status & 0x18) != 0) Reset((status & 0x08) != 0);
                     switch (type)
                     {
@@ -189,7 +189,8 @@ partial class Session
         catch (Ret) { }
         catch (Exception e)
         {
-            var x = e as SqlErr ?? new SqlErr(50000, e.Message.Trim().Split('\n')[e.Message.Trim().Split('\n').Length - 1].Trim());
+            string msg = e.Message.Trim();
+            var x = e as SqlErr ?? new SqlErr(50000, msg.Substring(msg.LastIndexOf('\n') + 1));
             Console.Error.WriteLine("error " + x.Num + ": " + x.Message);
             Error(x.Num, x.Cls, x.Message);
             st = 2;

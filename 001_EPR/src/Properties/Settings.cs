@@ -12,6 +12,16 @@ namespace EPR.Properties {
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting that was only read (never assigned) as an empty value, so each
+        /// value is assigned once before saving.
+        /// </summary>
+        public override void Save() {
+            foreach (SettingsPropertyValue value in PropertyValues)
+                value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("Office2007Blue")]
         public string Style { get { return (string)this["Style"]; } set { this["Style"] = value; } }
 
