@@ -32,6 +32,8 @@ namespace EPR.Tests
                         Assert.Equal(NodeType.REPORTLIST, ((EPRNodeTag)profile.Nodes[1].Tag).NodeType);
                     }
                     Assert.Contains("Trial", page.Text);
+                    // the page's listener for the service runs until the page closes
+                    typeof(frmMainPage).GetMethod("stopLocalServer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
                 }
             }
             finally

@@ -9,6 +9,12 @@ dotnet build EPR.sln -v q -nologo || exit 1
 dotnet build tests/Tests.csproj -v q -nologo || exit 1
 cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* tests/bin/
 
+# The SMTP stand-in keeps every mail it gets in tests/bin/mailbox (a Maildir).
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox tests/bin/mailbox &
+smtp=$!
+trap 'kill $smtp 2>/dev/null' EXIT
+sleep 1
+
 (cd tests/bin && xvfb-run -a -s "-screen 0 1280x900x24" mono xunit.console.exe EPR.Tests.dll -noshadow -noappdomain) 2>&1 | tee tests/bin/xunit.log
 summary=$(grep -E "Total: [0-9]+" tests/bin/xunit.log | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")

@@ -66,7 +66,8 @@ namespace EPRLibrary
 
             if (credentials == null)
             {
-                smtpClient.UseDefaultCredentials = true;
+                // Mono's SmtpClient refuses default credentials; it then sends with none.
+                try { smtpClient.UseDefaultCredentials = true; } catch (NotImplementedException) { }
                 smtpClient.Credentials = (System.Net.ICredentialsByHost) CredentialCache.DefaultNetworkCredentials;
             }
             else

@@ -30,7 +30,7 @@ namespace EPRScheduleService
             ServiceName = "EprScheduleService";
             // Under mono-service Application.StartupPath is mono-service.exe's folder; the profiles lie beside
             // this exe, in the same folder as EPR.exe.
-            EPRConst.Profiles = AppDomain.CurrentDomain.BaseDirectory + "Profiles";
+            EPRConst.Profiles = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profiles");
         }
 
         protected override void OnStart(string[] args)
@@ -307,7 +307,7 @@ namespace EPRScheduleService
 
         /// <summary>
         /// Saves the lock in the profile XML and tells a running GUI with one message per connection,
-        /// "True|profile" or "False|profile" (EPRServer). No GUI listening is no error.
+        /// "True|profile" or "False|profile" (EPRServer).
         /// </summary>
         private static void setLocked(ClsXmlConfig cfg, bool locked)
         {
@@ -321,8 +321,9 @@ namespace EPRScheduleService
                     client.GetStream().Write(msg, 0, msg.Length);
                 }
             }
-            catch (SocketException)
+            catch (Exception)
             {
+                // no GUI is listening, or it went away
             }
         }
     }

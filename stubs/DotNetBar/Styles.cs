@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { VS2005 = 3, Office2007 = 4, Windows7 = 6, StyleManagerControlled = 7 }
+    public enum eDotNetBarStyle { VS2005, Office2007, Windows7, StyleManagerControlled }
     public enum eCornerType { Square, Rounded }
     public enum eStyleBorderType { Solid, Etched }
     public enum eColorSchemePart { PanelText, PanelBorder, PanelBackground, PanelBackground2, ItemText, BarBackground, BarBackground2, BarDockedBorder, ItemBackground, ItemBackground2, ItemBorder }
@@ -17,14 +17,14 @@ namespace DevComponents.DotNetBar
     public enum eCheckBoxStyle { CheckBox, RadioButton }
     public enum eWizardButtonState { True, False }
     public enum eWizardStyle { Office2007 }
-    public enum eShortcut { F2 = 0x71 }
+    public enum eShortcut { F2 }
     public enum eProgressItemType { Standard, Marquee }
-    public enum eButtonStyle { Default, ImageAndText = 2 }
+    public enum eButtonStyle { ImageAndText }
     public enum eBorderType { SingleLine, RaisedInner }
     public enum eStyleTextAlignment { Near, Center }
     public enum eButtonTextAlignment { Left }
-    // Every name the Style setting may hold (it is parsed with Enum.Parse).
-    public enum eStyle { Office2007Blue, Office2007Silver, Office2007Black, Office2007VistaGlass, Office2010Silver, Office2010Blue, Office2010Black, Windows7Blue, VisualStudio2010Blue }
+    // The Style setting (Office2007Blue) is parsed into this with Enum.Parse.
+    public enum eStyle { Office2007Blue }
 
     /// <summary>Look-only style bag; only Node.Style's BackColor is shown.</summary>
     public class ElementStyle

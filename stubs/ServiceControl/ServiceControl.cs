@@ -16,8 +16,10 @@ namespace ServiceHelper
 
     public static class ServiceInstaller
     {
-        static readonly string Folder = Environment.GetEnvironmentVariable("EPR_SERVICES_DIR") ??
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".config/epr-services");
+        static string Folder
+        {
+            get { return Environment.GetEnvironmentVariable("EPR_SERVICES_DIR") ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".config/epr-services"); }
+        }
         static string ListFile { get { return Path.Combine(Folder, "services"); } }
         static string LockFile(string name) { return Path.Combine(Folder, name.ToLowerInvariant() + ".lock"); }
 
@@ -85,6 +87,8 @@ namespace ServiceHelper
             string[] service = Find(name);
             if (service == null || Pid(name) > 0)
                 return;
+            // mono-service refuses to start while its lock file exists; one left by a killed service is stale.
+            File.Delete(LockFile(name));
             ProcessStartInfo psi = new ProcessStartInfo("mono-service",
                 "-l:" + LockFile(name) + " -d:" + Path.GetDirectoryName(service[2]) + " " + service[2]);
             psi.UseShellExecute = false;

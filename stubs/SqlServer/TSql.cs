@@ -186,9 +186,10 @@ partial class Session
                     if (t[2].Equals("master", StringComparison.OrdinalIgnoreCase) || DbFile(t[2]) != null)
                         throw new SqlErr(1801, "Database '" + t[2] + "' already exists. Choose a different database name.");
                     using (var c = new SqliteConnection("Data Source=" + Path.Combine(dir, t[2] + ".db")))
+                    using (var cmd = new SqliteCommand("PRAGMA journal_mode = WAL; CREATE TABLE __proc (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT)", c))
                     {
                         c.Open();
-                        new SqliteCommand("PRAGMA journal_mode = WAL; CREATE TABLE __proc (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT)", c).ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                     return;
                 }
