@@ -212,8 +212,7 @@ namespace EPR {
 
         /// <summary>
         /// Returns an object with only default fields when file storage is selected. Database mode
-        /// fills the server, the database and the login, with the type taken from the
-        /// ProfileSettings resources.
+        /// fills the server, the database and the login.
         /// </summary>
         public ClsXmlSqlData getProfileStoreInfo() {
             ClsXmlSqlData ret = new ClsXmlSqlData();
@@ -223,10 +222,7 @@ namespace EPR {
                 String configType = "File";
                 if (chkDatabase.Checked) {
                     configType = "Database";
-                    // The type string is read from resources here, while fillValues compares
-                    // against the literal "WindowsAuthentication"; the two have to stay the same
-                    // for a saved profile to load back with the right box checked.
-                    String authenticationType = chkWindowsAuth.Checked ? rmProfileSettings.GetString("rmWindowsAuth") : rmProfileSettings.GetString("rmSqlAuth");
+                    String authenticationType = chkWindowsAuth.Checked ? "WindowsAuthentication" : "SQL Authentication";
 
                     auth.password = txtPassword.Text;
                     auth.username = txtUsername.Text;

@@ -61,9 +61,11 @@ namespace EPRLibrary
             string sLic = null;
             try
             {
-                // BaseDirectory ends with a separator, so plain concatenation gives
-                // "<base>lic\eprlicense.lic".
+                // BaseDirectory ends with a separator on Windows but not always under Mono, so
+                // the separator is added where it is missing: "<base>\lic\eprlicense.lic".
                 string path = System.AppDomain.CurrentDomain.BaseDirectory.ToString();
+                if (!path.EndsWith("\\") && !path.EndsWith("/"))
+                    path += "\\";
                 try
                 {
                     // Creating the lic folder on every path lookup lets a licence file be dropped
