@@ -12,7 +12,11 @@ cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* tests/bin/
 # The SMTP stand-in keeps every mail it gets in tests/bin/mailbox (a Maildir).
 /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox tests/bin/mailbox &
 smtp=$!
-trap 'kill $smtp 2>/dev/null' EXIT
+# The SQL Server stand-in (the login SqlStoreTests uses) keeps its databases in tests/bin/sql-data.
+rm -rf tests/bin/sql-data && mkdir -p tests/bin/sql-data
+mono bin/SqlServerStandIn.exe 14330 epr epr-test tests/bin/sql-data &
+sql=$!
+trap 'kill $smtp $sql 2>/dev/null' EXIT
 sleep 1
 
 (cd tests/bin && xvfb-run -a -s "-screen 0 1280x900x24" mono xunit.console.exe EPR.Tests.dll -noshadow -noappdomain) 2>&1 | tee tests/bin/xunit.log

@@ -256,6 +256,7 @@ namespace EPR {
 
                 if (null != config.storeSystem.sqlData) {
                     cmbServer.Text = config.storeSystem.sqlData.serverName;
+                    txtDatabase.Text = config.storeSystem.sqlData.database;
 
                     if (null != config.storeSystem.sqlData.authentication) {
                         // A null authentication type is treated as SQL login.
@@ -465,9 +466,8 @@ namespace EPR {
                 boxFileConfig.Enabled = true;
 
                 if (string.IsNullOrEmpty(txtFolder.Text.Trim())) {
-                    // Default path is the results constant with the profile name appended
-                    // directly, with no separator added here.
-                    txtFolder.Text = EPRLibrary.EPRConst.Results + (!string.IsNullOrEmpty(ProfileName) ? ProfileName : "");
+                    // Default path is the profile's subfolder of the results constant.
+                    txtFolder.Text = EPRLibrary.EPRConst.Results + (!string.IsNullOrEmpty(ProfileName) ? "\\" + ProfileName : "");
                 }
 
             }

@@ -459,7 +459,8 @@ namespace EPR
                     {
                         // create credentials
                         NetworkCredential credentials = new NetworkCredential(txtUserName.Text, txtPassword.Text);
-                        EmailComponent.sendMailSynchron(summaryMail, SMTPServerName, int.Parse(txtPort.Text), credentials);
+                        string error = EmailComponent.sendMailSynchron(summaryMail, SMTPServerName, int.Parse(txtPort.Text), credentials);
+                        if (error != null) throw new Exception(error);
                     }
                 }
 
@@ -489,7 +490,8 @@ namespace EPR
                     {
                         // create credentials
                         NetworkCredential credentials = new NetworkCredential(txtUserName.Text, txtPassword.Text);
-                        EmailComponent.sendMailSynchron(reportMail, SMTPServerName, int.Parse(txtPort.Text), credentials);
+                        string error = EmailComponent.sendMailSynchron(reportMail, SMTPServerName, int.Parse(txtPort.Text), credentials);
+                        if (error != null) throw new Exception(error);
                     }
                 }
                 // With both mails sent the text reads "Sending summary successfully.\nSending

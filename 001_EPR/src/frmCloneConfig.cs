@@ -39,12 +39,12 @@ namespace EPR
                     throw new Exception("The profile name contains some invalid characters!" + "\r\n" + "Allowed chars are: " + EPRHelper.VALID_FILE_CHARS);
                 else if (strNewProfileName.Length > 252)
                     throw new Exception("The profile name should not be longer then 252 characters.");
-                String profilePath = EPRConst.Profiles + "\\" + strNewProfileName + ".xml";
+                String profilePath = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(strNewProfileName) + ".xml";
                 if (File.Exists(profilePath))
                     throw new Exception("A profile file with the name '" + strNewProfileName + "' already exists.");
 
                 // a fresh copy of the profile, renamed; its results go beside the original's
-                ClsXmlConfig clone = XMLHandler.loadProfileXML(EPRConst.Profiles + "\\" + config.profileName + ".xml");
+                ClsXmlConfig clone = XMLHandler.loadProfileXML(EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(config.profileName) + ".xml");
                 clone.profileName = strNewProfileName;
                 clone.resultPath = Path.GetDirectoryName(config.resultPath) + "\\" + strNewProfileName;
 

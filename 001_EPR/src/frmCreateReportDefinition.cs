@@ -791,7 +791,7 @@ namespace EPR
                     throw new Exception("The profile name should not be longer then 252 characters.");
 
                 //set profile file name, where the profile will be stored
-                String profilePath = EPRConst.Profiles + "\\" + strNewProfileName + ".xml";
+                String profilePath = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(strNewProfileName) + ".xml";
 
                 // A profile is saved as "<name>.xml" in the profiles folder; a name whose file
                 // already exists is refused so the old profile is not overwritten.
@@ -837,7 +837,7 @@ namespace EPR
                 // The storage check depends on the chosen type. For database storage the
                 // connection is tested, and for file storage a result folder is required. Any
                 // other type passes without a check.
-                if (eprStoreControlRepDef.getProfileConfigType().Equals(rmProfileSettings.GetString("rmWriteToSql")))
+                if (eprStoreControlRepDef.getProfileConfigType().Equals("Database"))
                 {
                     // When the test fails, strErrorMessage holds the detail, which is added under
                     // the localized connection error text.
@@ -845,7 +845,7 @@ namespace EPR
                         throw new Exception(resManager.GetString("rm_ConnectionError") + "\r\n" + strErrorMessage);
 
                 }
-                else if (eprStoreControlRepDef.getProfileConfigType().Equals(rmProfileSettings.GetString("rmWriteToFile")))
+                else if (eprStoreControlRepDef.getProfileConfigType().Equals("File"))
                 {
                     if (String.IsNullOrEmpty(eprStoreControlRepDef.getProfileResultPath()))
                         throw new Exception("You must define a folder to store analyse results!");

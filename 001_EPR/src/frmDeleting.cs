@@ -285,7 +285,7 @@ namespace EPR
                     }
 
                     // und Profile löschen
-                    string file = EPRConst.Profiles + @"\" + name + EPRConst.FILE_SUFFIX_XML;
+                    string file = EPRConst.Profiles + @"\" + EPRHelper.replaceUmlaut(name) + EPRConst.FILE_SUFFIX_XML;
                     // A missing file is not an error, so a repeated delete still succeeds.
                     if (File.Exists(file))
                     {
@@ -387,7 +387,7 @@ namespace EPR
         }
 
         /// <summary>
-        /// Deletes a single report, either through DBExec or by deleting its folder under Results.
+        /// Deletes a single report, either through DBExec or by deleting its folder under the profile's result path.
         /// The two store types do not run together.
         /// </summary>
         private bool doDeleteReport(out string message)
@@ -427,9 +427,7 @@ namespace EPR
                 }
                 else
                 {
-                    // The file store builds this path from tag.ProfileName, not
-                    // profile.profileName, so tag must be set for DEL_REPORT.
-                    string folder = EPRConst.Results + @"\" + tag.ProfileName + @"\" + name;
+                    string folder = profile.resultPath + @"\" + name;
                     if (Directory.Exists(Path.GetFullPath(folder)))
                     {
                         string errMsg = null;
@@ -556,9 +554,9 @@ namespace EPR
                 }
                 else
                 {
-                    // For file storage the whole Results folder of the profile is removed. Delta
+                    // For file storage the whole result folder of the profile is removed. Delta
                     // results under ResultsDelta are kept.
-                    string folder = EPRConst.Results + @"\" + profile.profileName;
+                    string folder = profile.resultPath;
                     if (Directory.Exists(Path.GetFullPath(folder)))
                     {
                         string errMsg = null;

@@ -294,7 +294,7 @@ namespace EPR {
             Node nodeProfile = node;
             try
             {
-                ClsXmlConfig XML = EPRLibrary.XMLHandler.loadProfileXML(EPRConst.Profiles + "\\" + nodeName + EPRConst.FILE_SUFFIX_XML);
+                ClsXmlConfig XML = EPRLibrary.XMLHandler.loadProfileXML(EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(nodeName) + EPRConst.FILE_SUFFIX_XML);
 
                 // This is a fixed 100 ms pause on the calling thread after loading the profile
                 // XML, before the tree is changed.
@@ -703,9 +703,7 @@ namespace EPR {
                     // the remaining profiles out of the tree. The node is added before it is
                     // locked, because setNodeLocked finds it by its text.
                     setNodeLocked(bool.Parse(config.locked), config.profileName, false);
-                    // With false, only the delta folder and delta definitions are built here, not
-                    // the report list. Result reports are filled in later by refreshNodeProfile.
-                    fillReports(config, nodeReport, false);
+                    fillReports(config, nodeReport, true);
                     Application.DoEvents();
                 }
                 nodeSettings(nodeReportDefinitions);

@@ -278,7 +278,7 @@ namespace EPR
             {
                 if (profileName == null)
                     throw new Exception("Profile name is null!");
-                FileInfo fileInfo = new FileInfo(EPRConst.Profiles + "\\" + profileName + ".xml");
+                FileInfo fileInfo = new FileInfo(EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(profileName) + ".xml");
                 if (!File.Exists(fileInfo.FullName))
                 {
                     throw new Exception("Profile '" + fileInfo.FullName + "' does not exists!");
@@ -545,7 +545,7 @@ namespace EPR
 
                 // Delta results are nested one level deeper, under the base profile name and then
                 // the delta profile name.
-                string reportPath = tag.ReportType != ReportType.DELTA ? EPRConst.Results + "\\" + tag.ProfileName : EPRConst.ResultsDelta + "\\" + tag.ProfileName + "\\" + tag.DeltaProfileName;
+                string reportPath = tag.ReportType != ReportType.DELTA ? xmlConfig.resultPath : EPRConst.ResultsDelta + "\\" + tag.ProfileName + "\\" + tag.DeltaProfileName;
                 // check for files 
 
                 if (Directory.Exists(reportPath))
@@ -558,7 +558,7 @@ namespace EPR
                         {
                             // A result folder is listed only if it contains the count CSV named
                             // after the loaded profile.
-                            string resultCountFiles = reportPath + "\\" + info.Name + "\\" + xmlConfig.profileName + EPRConst.FILE_SUFFIX_CSV;
+                            string resultCountFiles = reportPath + "\\" + info.Name + "\\" + EPRHelper.replaceUmlaut(xmlConfig.profileName) + EPRConst.FILE_SUFFIX_CSV;
                             if (File.Exists(resultCountFiles))
                             {
                                 DataReport entry = DataHandler.getEntryCountFromFile(new FileInfo(resultCountFiles));

@@ -428,7 +428,7 @@ namespace EPRLibrary
             foreach (ClsXmlConfig profile in lProfiles)
             {
                 if (profile != null)
-                    list = addListValues(list, EPRHelper.replaceUmlaut(profile.profileName), profile.storeSystem.configType, profile.resultPath, Boolean.Parse(profile.locked));
+                    list = addListValues(list, profile.profileName, profile.storeSystem.configType, profile.resultPath, Boolean.Parse(profile.locked));
             }
             return list;
         }

@@ -325,6 +325,27 @@ namespace DevComponents.DotNetBar.Controls
     public class ListViewEx : ListView
     {
         public ElementStyle Border { get; } = new ElementStyle();
+
+        // Mono's ListView refuses Clear and Items.Clear in virtual mode, where .NET's has no items to clear;
+        // and Mono asks even a hidden list for its rows on a resize, so a cleared list has none until
+        // the code sets its size again.
+        readonly ListViewItemCollection virtualItems;
+        public ListViewEx() { virtualItems = new VirtualItems(this); }
+        public new ListViewItemCollection Items => VirtualMode ? virtualItems : base.Items;
+        public new void Clear() { Items.Clear(); Columns.Clear(); }
+        class VirtualItems : ListViewItemCollection
+        {
+            readonly ListView owner;
+            public VirtualItems(ListView owner) : base(owner) { this.owner = owner; }
+            public override void Clear() { owner.VirtualListSize = 0; }
+        }
+
+        // Mono raises no MouseClick for the right button on a ListView.
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Right) OnMouseClick(e);
+        }
     }
 
     /// <summary>A panel with its caption on top; the children sit in an inner panel below it.</summary>

@@ -40,7 +40,7 @@ namespace EPR.Properties {
         [UserScopedSetting, DefaultSettingValue("")]
         public string StoreServer { get { return (string)this["StoreServer"]; } set { this["StoreServer"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("EPR")]
         public string StoreDatabase { get { return (string)this["StoreDatabase"]; } set { this["StoreDatabase"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("")]

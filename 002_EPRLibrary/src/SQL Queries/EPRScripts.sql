@@ -78,6 +78,7 @@ GO 1
 CREATE CLUSTERED INDEX IX_DeltaResult_ReportID_Num ON dbo.DeltaResult (ReportID, Num)
 GO 1
 CREATE TYPE dbo.ReportResultItemsType AS TABLE (
+    Num nvarchar(20) NULL,
     Path nvarchar(max) NULL,
     ObjectName nvarchar(max) NULL,
     Inherited nvarchar(256) NULL,
