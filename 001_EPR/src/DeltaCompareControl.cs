@@ -245,7 +245,7 @@ namespace EPR {
 
         public DeltaType getCompareType() {
             // Checked boxes are tested in the order Specific, Recent, Dynamic. If none is checked,
-            // the result is FILE.
+            // the result is PRECISE.
             DeltaType type = DeltaType.PRECISE;
 
             if (chkPrecise.Checked) type = DeltaType.PRECISE; 
