@@ -312,7 +312,13 @@ namespace EPRScheduleService
         private static void setLocked(ClsXmlConfig cfg, bool locked)
         {
             cfg.locked = locked.ToString();
-            XMLHandler.updateProfileXML(cfg);
+            // The GUI may have saved the profile since the last tick: the lock goes into the file as it is now.
+            ClsXmlConfig current = XMLHandler.loadProfileXML(EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(cfg.profileName) + ".xml");
+            if (current.profileName != null)
+            {
+                current.locked = cfg.locked;
+                XMLHandler.updateProfileXML(current);
+            }
             try
             {
                 using (TcpClient client = new TcpClient("127.0.0.1", GUI_PORT))
