@@ -82,7 +82,7 @@ namespace DevComponents.DotNetBar
             Box.CheckedChanged += (s, e) => CheckedChanged?.Invoke(this, new CheckBoxChangeEventArgs());
         }
         CheckBox Box => (CheckBox)((ToolStripControlHost)Item).Control;
-        public override string Text { get => Box.Text; set => Box.Text = value; }
+        public override string Text { get => Box.Text; set { Box.Text = value; Box.Size = Box.PreferredSize; } }
         public bool Checked { get => Box.Checked; set => Box.Checked = value; }
         public event CheckBoxChangeEventHandler CheckedChanged;
     }
@@ -109,7 +109,14 @@ namespace DevComponents.DotNetBar
     {
         readonly ToolStripLabel caption = new ToolStripLabel();
 
-        public TextBoxItem() : base(new ToolStripTextBox())
+        /// <summary>Mono lays a tool strip text box out at its preferred width, which it leaves at 0.</summary>
+        sealed class SizedTextBox : ToolStripTextBox
+        {
+            internal int BoxWidth = 100;
+            public override Size GetPreferredSize(Size constrainingSize) => new Size(BoxWidth, base.GetPreferredSize(constrainingSize).Height);
+        }
+
+        public TextBoxItem() : base(new SizedTextBox())
         {
             ((ToolStripTextBox)Item).KeyDown += (s, e) => KeyDown?.Invoke(this, e);
         }
@@ -118,7 +125,7 @@ namespace DevComponents.DotNetBar
         public string Caption { get => caption.Text; set => caption.Text = value; }
         public bool AlwaysShowCaption { get; set; }
         public bool Stretch { get; set; }
-        public int TextBoxWidth { get => Item.Width; set => Item.Width = value; }
+        public int TextBoxWidth { get => ((SizedTextBox)Item).BoxWidth; set => ((SizedTextBox)Item).BoxWidth = value; }
         public Color WatermarkColor { get; set; }
     }
 
