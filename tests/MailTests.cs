@@ -14,19 +14,7 @@ namespace EPR.Tests
         private static ClsXmlConfig NotifyingConfig(string name, string port)
         {
             ClsXmlConfig config = TestProfiles.Config(name, TestProfiles.NewFolder("mail"));
-            ClsXmlEmailNotification n = config.notification;
-            n.SendNotification = "True";
-            n.SmtpServer = "127.0.0.1";
-            n.Port = port;
-            n.ExternalSMTP = "False";
-            n.From = "epr@example.org";
-            n.SendReport = "True";
-            n.SendReportTo = "report@example.org";
-            n.SubjectReport = "report";
-            n.SendSummary = "True";
-            n.SendSummaryTo = "summary@example.org";
-            n.SubjectSummary = "summary";
-            n.MaxFileSize = "5";
+            config.notification = TestProfiles.Notification(port, false);
             return config;
         }
 

@@ -16,19 +16,7 @@ namespace EPR.Tests
         /// <summary>Fills the page, presses Test and returns the text of the box it shows (closed here).</summary>
         private static string PressTest(bool externalSmtp)
         {
-            ClsXmlEmailNotification n = new ClsXmlEmailNotification();
-            n.SendNotification = "True";
-            n.SmtpServer = "127.0.0.1";
-            n.Port = "2525";
-            n.From = "epr@example.org";
-            n.ExternalSMTP = externalSmtp.ToString();
-            n.Username = "user";
-            n.Password = "secret";
-            n.SendSummary = "True";
-            n.SendSummaryTo = "summary@example.org";
-            n.SendReport = "True";
-            n.SendReportTo = "report@example.org";
-            n.MaxFileSize = "5";
+            ClsXmlEmailNotification n = TestProfiles.Notification("2525", externalSmtp);
             NotificationControl control = new NotificationControl();
             control.fillValues(n);
 

@@ -46,6 +46,25 @@ namespace EPR.Tests
             return schedule;
         }
 
+        /// <summary>Mails to the SMTP stand-in on 127.0.0.1 at the given port: both the report and the summary.</summary>
+        public static ClsXmlEmailNotification Notification(string port, bool externalSmtp)
+        {
+            ClsXmlEmailNotification n = new ClsXmlEmailNotification();
+            n.SendNotification = "True";
+            n.SmtpServer = "127.0.0.1";
+            n.Port = port;
+            n.ExternalSMTP = externalSmtp.ToString();
+            n.Username = "user";
+            n.Password = "secret";
+            n.From = "epr@example.org";
+            n.SendReport = "True";
+            n.SendReportTo = "report@example.org";
+            n.SendSummary = "True";
+            n.SendSummaryTo = "summary@example.org";
+            n.MaxFileSize = "5";
+            return n;
+        }
+
         /// <summary>A file-store profile on one folder and its subfolders, two levels deep.</summary>
         public static ClsXmlConfig Config(string name, string folder)
         {

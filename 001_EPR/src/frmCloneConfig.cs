@@ -32,16 +32,7 @@ namespace EPR
             {
                 String strNewProfileName = txtProfileName.Text.Trim();
 
-                // same checks as the name page of frmCreateReportDefinition
-                if (strNewProfileName == null || strNewProfileName.CompareTo("") == 0)
-                    throw new Exception("The profile name must not be empty");
-                if (!EPRHelper.isFilenameValid(strNewProfileName))
-                    throw new Exception("The profile name contains some invalid characters!" + "\r\n" + "Allowed chars are: " + EPRHelper.VALID_FILE_CHARS);
-                else if (strNewProfileName.Length > 252)
-                    throw new Exception("The profile name should not be longer then 252 characters.");
-                String profilePath = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(strNewProfileName) + ".xml";
-                if (File.Exists(profilePath))
-                    throw new Exception("A profile file with the name '" + strNewProfileName + "' already exists.");
+                frmCreateReportDefinition.checkProfileName(strNewProfileName);
 
                 // a fresh copy of the profile, renamed; its results go beside the original's
                 ClsXmlConfig clone = XMLHandler.loadProfileXML(EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(config.profileName) + ".xml");

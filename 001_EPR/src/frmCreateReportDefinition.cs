@@ -771,32 +771,41 @@ namespace EPR
 
         #region WizardPage: btn(next) - Methods
 
+        /// <summary>
+        /// The checks a new profile name must pass (also used by frmCloneConfig); throws with the
+        /// message to show.
+        /// </summary>
+        internal static void checkProfileName(String strNewProfileName)
+        {
+            //check for correct profile name
+            if (strNewProfileName == null || strNewProfileName.CompareTo("") == 0)
+                throw new Exception("The profile name must not be empty");
+
+            // The character check comes before the length check, so a name with invalid
+            // characters reports that problem even if it is also too long.
+            if (!EPRHelper.isFilenameValid(strNewProfileName))
+            {
+                throw new Exception("The profile name contains some invalid characters!" + "\r\n" + "Allowed chars are: " + EPRHelper.VALID_FILE_CHARS);
+            }
+            else if(strNewProfileName.Length > 252)
+                throw new Exception("The profile name should not be longer then 252 characters.");
+
+            //set profile file name, where the profile will be stored
+            String profilePath = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(strNewProfileName) + ".xml";
+
+            // A profile is saved as "<name>.xml" in the profiles folder; a name whose file
+            // already exists is refused so the old profile is not overwritten.
+            if(File.Exists(profilePath))
+                throw new Exception("A profile file with the name '" + strNewProfileName + "' already exists.");
+        }
+
         private void WizardAddProfileNameControl_NextButtonClick(object sender, CancelEventArgs e)
         {
             try
             {
                 String strNewProfileName = txtProfileName.Text.Trim();
 
-                //check for correct profile name
-                if (strNewProfileName == null || strNewProfileName.CompareTo("") == 0)
-                    throw new Exception("The profile name must not be empty");
-
-                // The character check comes before the length check, so a name with invalid
-                // characters reports that problem even if it is also too long.
-                if (!EPRHelper.isFilenameValid(strNewProfileName))
-                {
-                    throw new Exception("The profile name contains some invalid characters!" + "\r\n" + "Allowed chars are: " + EPRHelper.VALID_FILE_CHARS);
-                }
-                else if(strNewProfileName.Length > 252)
-                    throw new Exception("The profile name should not be longer then 252 characters.");
-
-                //set profile file name, where the profile will be stored
-                String profilePath = EPRConst.Profiles + "\\" + EPRHelper.replaceUmlaut(strNewProfileName) + ".xml";
-
-                // A profile is saved as "<name>.xml" in the profiles folder; a name whose file
-                // already exists is refused so the old profile is not overwritten.
-                if(File.Exists(profilePath))
-                    throw new Exception("A profile file with the name '" + strNewProfileName + "' already exists.");
+                checkProfileName(strNewProfileName);
 
                 // ProfileName must be set on the store control before its result path is read and
                 // rebuilt below.
