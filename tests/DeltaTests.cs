@@ -62,6 +62,11 @@ namespace EPR.Tests
             Assert.False(handler.isException(), handler.getExceptionMessage());
             Assert.Equal(DeltaReportHandler.RESULT_NODIFFERENCE, handler.getComapreResult());
             Assert.Equal(0, handler.getAmountRowsResult());
+
+            // the empty delta report is written and its counts read back, as the report list does
+            handler.writeDeltaResult(EPRConst.EXEC_FLAG_MAN);
+            DataReport counts = DataHandler.getEntryCountFromFile(new FileInfo(EPRConst.ResultsDelta + "/DeltaSame/Same/" + handler.getResultFolder() + "/DeltaSame.csv"));
+            Assert.Equal(0, counts.getAmount());
         }
 
         [Fact]

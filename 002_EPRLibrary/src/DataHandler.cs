@@ -270,17 +270,18 @@ namespace EPRLibrary
 
                 int GSFileSize = (int)stream.Length;
                 byte[] data = new byte[sizeToRead];
-                // Positions the stream 50 bytes before the end; a file shorter than 50 bytes gives
-                // a negative position, which throws and yields a null result.
-                stream.Position = GSFileSize - sizeToRead;
+                // Positions the stream 50 bytes before the end; a shorter file, such as the lone
+                // trailer of a delta without differences, is read whole.
+                stream.Position = Math.Max(0, GSFileSize - sizeToRead);
                 long index = stream.Seek(0, SeekOrigin.Current);
                 int bresults = stream.Read(data, 0, sizeToRead);
                 StringBuilder sb = new StringBuilder();
                 Encoding enc = Encoding.UTF8;
                 string results = "";
                 // Line breaks become "###" so the last break in the tail can be found with one
-                // LastIndexOf call.
-                results = enc.GetString(data).ToString().Replace("\r\n", "###");
+                // LastIndexOf call. A file read whole gets one in front of its first line, in
+                // place of its byte order mark.
+                results = ((index == 0 ? "\r\n" : "") + enc.GetString(data, 0, bresults).TrimStart('\uFEFF')).Replace("\r\n", "###");
                 int iEnd = results.LastIndexOf("###");
                 if (iEnd >= 0)
                 {
