@@ -521,6 +521,13 @@ namespace EPR {
                         if (nodeParent == null)
                             nodeParent = addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.REPORTLIST, ReportType.REPORT, null);
                         break;
+                    case NodeType.CONFIGURATION:
+                        // For a configuration node, the node after it is taken to be its report
+                        // list.
+                        nodeParent = currentNode.NextNode;
+                        if (nodeParent == null)
+                            nodeParent = addNodeReport(tag.ProfileName, null, currentNode.Parent, -1, NodeType.REPORTLIST, ReportType.REPORT, null);
+                        break;
                     case NodeType.REPORTLIST:
                         nodeParent = currentNode;
                         break;
@@ -965,6 +972,21 @@ namespace EPR {
                         case ReportType.DELTA:
                             visibleButtonBarButtons(false, false, false, true, false, true, false);
                             enableButtonBarButtons(false, false, false, true, false, true, false);
+                            break;
+                    }
+                    break;
+                case NodeType.CONFIGURATION:
+                    enableSaveCancel(true);
+                    switch (tag.ReportType)
+                    {
+                        case ReportType.REPORT:
+                            visibleButtonBarButtons(true, false, false, false, false, true, false);
+                            enableButtonBarButtons(true, false, false, false, false, true, false);
+                            break;
+                        case ReportType.DELTA:
+                            // For a delta definition, Clone is shown but not enabled.
+                            visibleButtonBarButtons(true, false, false, false, false, true, false);
+                            enableButtonBarButtons(false, false, false, false, false, true, false);
                             break;
                     }
                     break;
