@@ -14,8 +14,8 @@ namespace EPR.Tests
         /// <summary>
         /// Install and Commit with the installer's parameter, then the uninstall step as Mono's installutil /u runs it
         /// (OnBeforeUninstall; Mono's Installer.Uninstall does not raise it), on the service beside the test
-        /// assembly, with ServiceControl's list in a temporary folder. Mono's InstallContext keeps a leading "/" in
-        /// the parameter name, so the parameter is given without it.
+        /// assembly, with ServiceControl's list in a temporary folder. Mono's InstallContext lower-cases the values of
+        /// the parameters it parses, so the parameter is set in Parameters, which keeps its case.
         /// </summary>
         [Fact]
         public void CommitInstallsAndStartsTheServiceAndUninstallRemovesIt()
@@ -26,7 +26,8 @@ namespace EPR.Tests
             try
             {
                 EprServiceInstaller installer = new EprServiceInstaller();
-                installer.Context = new InstallContext(null, new string[] { "EPR_TargetDir=" + bin });
+                installer.Context = new InstallContext();
+                installer.Context.Parameters["EPR_TargetDir"] = bin;
                 Hashtable state = new Hashtable();
 
                 installer.Install(state);
@@ -43,7 +44,8 @@ namespace EPR.Tests
             {
                 ServiceInstaller.StopService(EprServiceInstaller.ServiceName);
                 Environment.SetEnvironmentVariable("EPR_SERVICES_DIR", null);
-                Directory.Delete(folder, true);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
             }
         }
     }
