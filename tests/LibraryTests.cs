@@ -91,6 +91,25 @@ namespace EPR.Tests
         }
 
         [Fact]
+        public void AnalyseFilesTooListsEachFolderFilesAfterIt()
+        {
+            string root = TestProfiles.NewFolder("files");
+            Directory.CreateDirectory(Path.Combine(root, "a"));
+            File.WriteAllText(Path.Combine(root, "x.txt"), "x");
+            File.WriteAllText(Path.Combine(root, "a", "y.txt"), "y");
+            File.WriteAllText(Path.Combine(root, "a", "z.txt"), "z");
+            ClsXmlConfig config = TestProfiles.Config("LibFiles", root);
+            ObjectList folders = new ObjectList(config);
+            folders.run();
+            Assert.Equal(new[] { root, Path.Combine(root, "a") }, folders.getList());
+
+            config.storeSystem.analyseFiles = true;
+            ObjectList files = new ObjectList(config);
+            files.run();
+            Assert.Equal(new[] { root, Path.Combine(root, "x.txt"), Path.Combine(root, "a"), Path.Combine(root, "a", "y.txt"), Path.Combine(root, "a", "z.txt") }, files.getList());
+        }
+
+        [Fact]
         public void ListOfAMissingFolderFailsWithItsName()
         {
             ObjectList lister = new ObjectList(TestProfiles.Config("LibMissing", "/tmp/epr-no-such-folder"));

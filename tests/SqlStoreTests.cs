@@ -45,6 +45,7 @@ namespace EPR.Tests
             data = DataHandler.loadData(data, config, config.resultPath, null, out message);
             Assert.Null(message);
             Assert.Equal(2, data.getTableSize());
+            Assert.Equal(2, data.getAmountErrors());
             Assert.All(data.getTable().Rows.Cast<DataRow>(), r => Assert.Equal("Warning", r["Typ"]));
 
             Assert.Equal(DBResult.RET_OK, DBExec.deleteReport(config, reportName, ReportType.REPORT, null, false).Error);

@@ -320,7 +320,7 @@ namespace EPR
             lock (bindLock)
             {
                 // changed report -> now refresh and load data
-                this.chkWellKnownSID.Checked = false;
+                this.lv_ReportView.Invoke(new MethodInvoker(delegate { this.chkWellKnownSID.Checked = false; }));
                 try
                 {
                     // data is available

@@ -112,9 +112,6 @@ namespace EPR
 
 			lblDescription.Text = rmEPRMessage.GetString("rm_CreateReport");
 
-			// The subfolder flag is taken from the first folder and shown for every folder; an
-			// empty folder list makes this throw, which the constructor swallows.
-			string sub = profile.storeSystem.folders[0].subFolders ? "yes" : "no";
 			string file= profile.storeSystem.analyseFiles ? "yes" : "no";
 
 			storeType = XMLHandler.getStoreType(profile);
@@ -122,6 +119,7 @@ namespace EPR
 			int m = profile.storeSystem.folders.Count;
 			for(int i = 0; i < m; i++)
 			{
+				string sub = profile.storeSystem.folders[i].subFolders ? "yes" : "no";
 				string folderLine = "Folder: " + profile.storeSystem.folders[i].folderPath + ", subfolders (" + sub + "), files (" + file + "), level (" + profile.storeSystem.folders[i].subFolderLevel + ")";
 				txtBoxFolders.Text += folderLine + "\r\n";
 			}

@@ -413,10 +413,14 @@ namespace EPR {
                 if (!bLock)
                 {
                     // The report list is refreshed on a new thread after unlocking. showReportList
-                    // then runs off the UI thread.
+                    // fills the list view, so once the window exists the thread hands it to the
+                    // UI thread.
                     ThreadStart tsLoadList = delegate()
                     {
-                        showReportList();
+                        if (this.lv_ReportSummary.InvokeRequired)
+                            this.lv_ReportSummary.Invoke(new MethodInvoker(showReportList));
+                        else
+                            showReportList();
                     };
                     new Thread(tsLoadList) { Name = "Thread_UpdateNodeReportList" }.Start();
                 }

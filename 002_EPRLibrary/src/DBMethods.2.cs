@@ -1088,7 +1088,10 @@ namespace EPRLibrary
             finally
             {
                 if (report != null)
+                {
                     data.setTableSize(report.getAmount());
+                    data.setAmountErrors(report.getErrors());
+                }
                 if (!DBConnector.getInstance().close())
                 {
                     DBConnector.getInstance().getLastException();
@@ -1130,7 +1133,10 @@ namespace EPRLibrary
             finally
             {
                 if (report != null)
+                {
                     data.setTableSize(report.getAmount());
+                    data.setAmountErrors(report.getErrors());
+                }
                 if (!DBConnector.getInstance().close())
                 {
                     DBConnector.getInstance().getLastException();

@@ -6,7 +6,8 @@ namespace EPRLibrary
 {
     /// <summary>
     /// Step 1 of a report run: lists the profile's folders and, where the folder asks for it,
-    /// their subfolders down to its subfolder level. A trial licence stops the list at its limit.
+    /// their subfolders down to its subfolder level; with "Analyze files too" each listed folder's
+    /// files follow it. A trial licence stops the list at its limit.
     /// </summary>
     public class ObjectList
     {
@@ -87,6 +88,8 @@ namespace EPRLibrary
             list.Add(path);
             if (bIsAttached)
                 sender.sendMessage(new ObserverMessage(list.Count, 0, 0, path));
+            if (config.storeSystem.analyseFiles)
+                addFiles(path);
 
             if (levels <= 0)
                 return;
@@ -102,6 +105,28 @@ namespace EPRLibrary
             Array.Sort(subFolders, StringComparer.Ordinal);
             foreach (string subFolder in subFolders)
                 addFolder(subFolder, levels - 1);
+        }
+
+        private void addFiles(string path)
+        {
+            string[] files = new string[0];
+            try
+            {
+                files = Directory.GetFiles(path);
+            }
+            catch (Exception e)
+            {
+                ErrorLog.Exceptions(e.Message + " traced at ObjectList.addFiles()");
+            }
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string file in files)
+            {
+                if (limit > 0 && list.Count >= limit)
+                    return;
+                list.Add(file);
+                if (bIsAttached)
+                    sender.sendMessage(new ObserverMessage(list.Count, 0, 0, file));
+            }
         }
     }
 }
