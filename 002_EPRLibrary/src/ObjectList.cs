@@ -82,51 +82,43 @@ namespace EPRLibrary
         {
             if (bCancel)
                 throw new Exception("ObjectList has been cancelled!");
-            if (limit > 0 && list.Count >= limit)
+            if (!add(path))
                 return;
-
-            list.Add(path);
-            if (bIsAttached)
-                sender.sendMessage(new ObserverMessage(list.Count, 0, 0, path));
             if (config.storeSystem.analyseFiles)
-                addFiles(path);
+                foreach (string file in getEntries(path, true))
+                    if (!add(file))
+                        return;
 
             if (levels <= 0)
                 return;
-            string[] subFolders = new string[0];
-            try
-            {
-                subFolders = Directory.GetDirectories(path);
-            }
-            catch (Exception e)
-            {
-                ErrorLog.Exceptions(e.Message + " traced at ObjectList.addFolder()");
-            }
-            Array.Sort(subFolders, StringComparer.Ordinal);
-            foreach (string subFolder in subFolders)
+            foreach (string subFolder in getEntries(path, false))
                 addFolder(subFolder, levels - 1);
         }
 
-        private void addFiles(string path)
+        /// <summary>Adds one object, unless the list has reached the trial limit.</summary>
+        private bool add(string path)
         {
-            string[] files = new string[0];
+            if (limit > 0 && list.Count >= limit)
+                return false;
+            list.Add(path);
+            if (bIsAttached)
+                sender.sendMessage(new ObserverMessage(list.Count, 0, 0, path));
+            return true;
+        }
+
+        private string[] getEntries(string path, bool files)
+        {
+            string[] entries = new string[0];
             try
             {
-                files = Directory.GetFiles(path);
+                entries = files ? Directory.GetFiles(path) : Directory.GetDirectories(path);
             }
             catch (Exception e)
             {
-                ErrorLog.Exceptions(e.Message + " traced at ObjectList.addFiles()");
+                ErrorLog.Exceptions(e.Message + " traced at ObjectList.getEntries()");
             }
-            Array.Sort(files, StringComparer.Ordinal);
-            foreach (string file in files)
-            {
-                if (limit > 0 && list.Count >= limit)
-                    return;
-                list.Add(file);
-                if (bIsAttached)
-                    sender.sendMessage(new ObserverMessage(list.Count, 0, 0, file));
-            }
+            Array.Sort(entries, StringComparer.Ordinal);
+            return entries;
         }
     }
 }
