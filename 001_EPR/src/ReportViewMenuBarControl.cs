@@ -650,7 +650,7 @@ namespace EPR
                 // is it a directory ?
                 if (Directory.Exists(filename))
                 {
-                    dir = filename;
+                    dir = new DirectoryInfo(filename).FullName;
                 }
                 // should be a file
                 else if (File.Exists(filename))

@@ -179,6 +179,7 @@ namespace EPRLibrary
                         Console.WriteLine("Client connection request detected");
 
                         clientThread = new Thread(listen);
+                        clientThread.IsBackground = true;
                         clientThread.Start();
                     }
                     catch (Exception)
