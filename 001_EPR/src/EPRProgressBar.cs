@@ -123,7 +123,7 @@ namespace EPR
         {
             try
             {
-                // Cancelled is true only when DoWork set e.Cancel after seeing a pending cancel.
+                // Cancelled is true when DoWork set e.Cancel after a pending cancel or a write error.
                 if (e.Cancelled)
                 {
                     isSelected = false;
@@ -149,8 +149,8 @@ namespace EPR
         }
 
         /// <summary>
-        /// Exceptions are logged and swallowed here. The worker therefore completes as not
-        /// cancelled and reports OK even when writing failed.
+        /// Exceptions are logged here and the worker completes as cancelled, so the dialog
+        /// reports Cancel when writing failed.
         /// </summary>
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -176,6 +176,7 @@ namespace EPR
             catch (Exception ex)
             {
                 EPRLibrary.CLogger.Log("Error occurred in backgroundWorker_DoWork(), EPRProgressBar.cs " + ex.Message);
+                e.Cancel = true;
             }
         }
 
@@ -221,6 +222,8 @@ namespace EPR
         {
             try
             {
+                stream = new StreamWriter(fileName, false);
+                writer = TextWriter.Synchronized(stream);
                 foreach (System.Data.DataRow row in dtReport.Rows)
                 {
                     backgroundWorker.ReportProgress(_progressValue, new String(("Processing " + row[0].ToString()).ToCharArray()));
@@ -231,10 +234,12 @@ namespace EPR
                     writer.Flush();
                     _progressValue++;
                 }
+                writer.Close();
             }
             catch (Exception ex)
             {
                 EPRLibrary.CLogger.Log("Error occurred in DoWriteEntryToHtml(), EPRProgressBar.cs " + ex.Message);
+                throw;
             }
         }
 
@@ -308,6 +313,7 @@ namespace EPR
             catch (Exception ex)
             {
                 EPRLibrary.CLogger.Log("Error occurred in DoWriteEntryToCSV(), EPRProgressBar.cs " + ex.Message);
+                throw;
             }
         }
 
