@@ -294,9 +294,8 @@ namespace EPR
             try
             {
                 // Compare before storing, so text that the code assigns with the same value never
-                // counts as a user edit. A null ProfileName makes Equals throw; the catch swallows
-                // it, leaving bEdited and ProfileName unchanged.
-                if (!ProfileName.Equals(txtProfileName.Text))
+                // counts as a user edit. A null ProfileName compares as unequal to the text.
+                if (!string.Equals(ProfileName, txtProfileName.Text))
                     bEdited = true;
 
                 ProfileName = txtProfileName.Text;
@@ -309,7 +308,7 @@ namespace EPR
         {
             try
             {
-                if (!ProfileDescription.Equals(txtProfileDescription.Text))
+                if (!string.Equals(ProfileDescription, txtProfileDescription.Text))
                     bEdited = true;
 
                 ProfileDescription = txtProfileDescription.Text;
