@@ -56,9 +56,13 @@ namespace EPR
             }
             catch (ThreadAbortException)
             {
+                if (this.btnStart != null)
+                    this.btnStart.Enabled = false;
             }
             catch (Exception)
             {
+                if (this.btnStart != null)
+                    this.btnStart.Enabled = false;
             }
 
         }
