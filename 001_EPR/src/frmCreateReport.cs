@@ -136,6 +136,11 @@ namespace EPR
 		{
 			try
 			{
+				if (InvokeRequired)
+				{
+					BeginInvoke(new showProgressCallback(showProgress), new object[] { b });
+					return;
+				}
 				pbProgress.Visible = b;
 				if(b)
 					pbProgress.Show();
@@ -150,6 +155,11 @@ namespace EPR
 		{
 			try
 			{
+				if (InvokeRequired)
+				{
+					BeginInvoke(new updateStepsCallback(updateSteps), new object[] { step, text, bWarn });
+					return;
+				}
 				switch (step)
 				{
 					case 1:
@@ -179,6 +189,11 @@ namespace EPR
 		{
 			try
 			{
+				if (InvokeRequired)
+				{
+					BeginInvoke(new updateStepResultCallback(updateStepResult), new object[] { step, img });
+					return;
+				}
 				switch (step)
 				{
 					case 1:
@@ -204,6 +219,11 @@ namespace EPR
 
 		public void enableOK(bool b)
 		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new enableOKCallback(enableOK), new object[] { b });
+				return;
+			}
 			btnOK.Enabled = b;
 			if(b)
 				btnOK.Focus();
@@ -211,11 +231,21 @@ namespace EPR
 
 		public void enableCancel(bool b)
 		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new enableCancelCallback(enableCancel), new object[] { b });
+				return;
+			}
 			btnCancel.Enabled = b;
 		}
 
 		public void setMailingText(bool b, string text)
 		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new setMailingTextCallback(setMailingText), new object[] { b, text });
+				return;
+			}
 			lblTime.Text = b ? "    Please wait until the mail with analyze results has been send!" : text;
 			lblTime.BackColor = b ? Color.Yellow : Color.Transparent;
 		}
@@ -431,9 +461,17 @@ namespace EPR
 				while (thStore.IsAlive) 
 				{
 					Thread.Sleep(50);
+
+					if (bIsCancelled)
+					{
+						writer.cancel();
+					}
 				}
 
 				thStore = null;
+
+				if(bIsCancelled)
+					throw new Exception("Report generation cancelled");
 
 				bResult = writer.getRunResult();
 				// endResult decides the dialog result on Close, so only a completed write gives
@@ -489,6 +527,8 @@ namespace EPR
 			}
 			finally
 			{
+				try
+				{
 				showProgress(false);
 				enableCancel(false);
 
@@ -504,6 +544,7 @@ namespace EPR
 
 				if(bIsCancelled)
 				{
+					endResult = false;
 					// Re-read here because a cancelled run throws before the assignment at the end
 					// of the try block, leaving bStorageUsed false.
 					bStorageUsed = writer != null && writer.hasStartedStorage();
@@ -580,9 +621,13 @@ namespace EPR
 					setMailingText(false, backText);
 				}
 
+				}
+				finally
+				{
 				bFinished = true;
 
 				enableOK(true);
+				}
 			}
 		}
 
