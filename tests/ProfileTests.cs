@@ -50,6 +50,8 @@ namespace EPR.Tests
 
                 using (frmCreateReportDefinition wizard = new frmCreateReportDefinition(null))
                 {
+                    // Next, Back to the name page with another name, Next again: one name subfolder
+                    Assert.True(NamePageNext(wizard, "Wiz-Other"));
                     Assert.True(NamePageNext(wizard, "Wiz-One"));
                     ((EPRControls.CreateAnalyseControl)Get(wizard, "createAnalyseControl")).loadAnalyse(pages);
                     ((EPRControls.EPRScheduleControl)Get(wizard, "scheduleControl")).fillValues(pages.schedule);

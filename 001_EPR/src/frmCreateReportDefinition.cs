@@ -811,11 +811,13 @@ namespace EPR
                 // rebuilt below.
                 eprStoreControlRepDef.ProfileName = strNewProfileName;
                 String profResultPath = eprStoreControlRepDef.getProfileResultPath();
+                if (strProfileName.Length > 0 && profResultPath != null && profResultPath.EndsWith("\\" + strProfileName))
+                    profResultPath = profResultPath.Substring(0, profResultPath.Length - strProfileName.Length - 1);
            
                 // The store control's result path gets the profile name appended as a subfolder,
                 // e.g. base "C:\Results" and name "Sales" give "C:\Results\Sales". This runs each
-                // time Next succeeds on the name page, so going back and pressing Next again
-                // appends the name onto a path that may already end with it.
+                // time Next succeeds on the name page; going back and pressing Next again first
+                // removes the name appended before, so only one name subfolder is added.
                 eprStoreControlRepDef.setProfileResultPath( profResultPath + "\\" + strNewProfileName);
 
                 lblCreateNewProfile.Image = global::EPR.Properties.Resources.bullet_square_glass_green;
