@@ -353,7 +353,7 @@ namespace EPR
                     // first delete the delta profile -> remove node from xml-profile 
                     // and delete the delta profile from the XML file (for database this is exactly the same)
                     if (!XMLHandler.removeDeltaReport(tag.DeltaProfileName, profile.profileName, false))
-                        message = "from the profile '" + profile.profileName + "'!";
+                        throw new Exception("The delta profile could not be removed from the profile '" + profile.profileName + "'!");
 
                     // und die Reports löschen
                     string folder = EPRConst.ResultsDelta + @"\" + profile.profileName + @"\" + tag.DeltaProfileName;
