@@ -210,7 +210,7 @@ namespace EPR
                 loadReport();
                 // Polls every 50 ms until the user cancels or the load thread stops running.
                 // Cancel does not stop thLoad itself.
-                while ((bCancel == false) && (thLoad.ThreadState == ThreadState.Running))
+                while ((bCancel == false) && thLoad.IsAlive)
                 {
                     // Give the task time to update
                     Thread.Sleep(50);
@@ -242,7 +242,7 @@ namespace EPR
                     showReport();
 
                     // Waits for setReport to finish before the table size is checked below.
-                    while (thShow.ThreadState == ThreadState.Running)
+                    while (thShow.IsAlive)
                     {
                         // Give the task time to update
                         Thread.Sleep(50);
@@ -317,7 +317,7 @@ namespace EPR
 
             // Joining the load thread ensures clearTable does not run while loadData may still be
             // filling the table.
-            if (bCancel && (thLoad.ThreadState == ThreadState.Running))
+            if (bCancel && (thLoad != null) && thLoad.IsAlive)
                 thLoad.Join();
             if (bCancel && (data != null))
                 data.clearTable();
