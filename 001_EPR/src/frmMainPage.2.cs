@@ -269,14 +269,15 @@ namespace EPR {
                     Database, out Message))
                     throw new Exception("The database does not exists or no connection could be established.");
 
+                bRet = true;
             }
             catch (Exception Default)
             {
                 MessageBoxEx.Show(this, Default.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            // bRet is never set to true, so this returns false on both success and failure.
-            // Callers can only tell a failure from the message box.
+            // bRet is true only when the database exists and is reachable. On failure the
+            // message box is shown and false is returned.
             return bRet;
         }
 
