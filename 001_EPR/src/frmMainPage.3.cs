@@ -389,7 +389,7 @@ namespace EPR
             }
             // check for schedule service
             // check if login as, local system, service running, service startup not disabled,  user has profile admin permissions
-            if (xmlConfig.schedule.ScheduleEnabled.Equals("True"))
+            if (xmlConfig != null && xmlConfig.schedule.ScheduleEnabled.Equals("True"))
             {
                 string serv = "EprScheduleService"; 
                 if (!ServicesManager.IsServiceInstalled(serv))
