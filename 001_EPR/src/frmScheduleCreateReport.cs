@@ -108,6 +108,12 @@ namespace EPR
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (this.cmbProfilename.SelectedItem == null || this.cmbExecutionDay.SelectedItem == null)
+            {
+                MessageBox.Show("Please select a profile and an execution day.");
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             // Setting DialogResult on a modal dialog closes it and returns this value from
             // ShowDialog.
             this.DialogResult = DialogResult.OK;
