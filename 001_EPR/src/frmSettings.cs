@@ -161,6 +161,7 @@ namespace EPR
                                     // exception is swallowed so the account change still goes
                                     // ahead.
                                     service.Stop();
+                                    service.WaitForStatus(ServiceControllerStatus.Stopped);
                                 }
                                 catch (Exception)
                                 { }
@@ -187,7 +188,11 @@ namespace EPR
                                                 wmiParams[6] = domainuser;
                                                 wmiParams[7] = password;
 
-                                                service2.InvokeMethod("Change", wmiParams);
+                                                object changeResult = service2.InvokeMethod("Change", wmiParams);
+                                                if (changeResult != null && Convert.ToUInt32(changeResult) != 0)
+                                                {
+                                                    MessageBox.Show("Changing the service account failed with code " + changeResult.ToString(), "EPR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                }
                                             }
                                         }
                                     }
@@ -210,8 +215,10 @@ namespace EPR
                                     // under whatever account it now has.
                                     service.Start();
                                 }
-                                catch (Exception)
-                                { }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show(ex.Message, "EPR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
                             }
                             catch (Exception)
                             { }
