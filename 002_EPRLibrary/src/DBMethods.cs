@@ -60,24 +60,24 @@ namespace EPRLibrary
         {
         }
         /// <summary>
-        /// The constructors write the fields directly and skip the property setters, so hasFailed
-        /// and hasException stay false for values given here. Only the Error and Exception setters
+        /// The constructors set the code and exception through the property setters, so hasFailed
+        /// and hasException follow the values given here. Only the Error and Exception setters
         /// update those flags.
         /// </summary>
         public DBResult(int err)
         {
-            error = err;
+            Error = err;
         }
         public DBResult(int err, string msg)
         {
-            error = err;
+            Error = err;
             message = msg;
         }
         public DBResult(int err, string msg, string except)
         {
-            error = err;
+            Error = err;
             message = msg;
-            exception = except;
+            Exception = except;
         }
         #endregion
         #region Setter, Getter
