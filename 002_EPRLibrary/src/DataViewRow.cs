@@ -82,10 +82,11 @@ namespace EPRLibrary
         {
             // A null argument becomes "". A DBNull.Value from a data row also becomes "", because
             // its ToString returns an empty string.
+            // Inherit is true only for a value that reads "True", so an empty field gives false.
             FolderPath = (folderPath == null ? "" : folderPath.ToString());
             User = (user == null ? "" : user.ToString());
             Permission = (permission == null ? "" : permission.ToString());
-            Inherit = (Inherit == null ? "" : Inherit.ToString());
+            this.Inherit = (Inherit != null && Inherit.ToString().Equals(Boolean.TrueString));
             MemberOf = (memberOf == null ? "" : memberOf.ToString());
             GroupPath = (groupPath == null ? "" : groupPath.ToString());
             Allow = (allow == null ? "" : allow.ToString());
