@@ -116,16 +116,16 @@ namespace EPRLibrary
          */
         private string getPastReportWithFlag(SortedList list, int flag, string search)
         {
-            // Inserts search into the caller's list as a key and leaves it there. If a report with
-            // that exact name already exists, SortedList.Add throws ArgumentException, which ends
-            // in the catch of createCompareObjects. A search shorter than 8 characters makes
-            // Substring throw the same way.
+            // Inserts search into the caller's list as a key, unless a report with that exact name
+            // already exists, and leaves it there. A search shorter than 8 characters makes
+            // Substring throw, which ends in the catch of createCompareObjects.
             string result = null;
             // EXEC_SIGN is indexed by flag, so a flag out of range throws here.
             String signFlag = EPRConst.EXEC_SIGN[flag];
 
             String searchDate = search.Substring(0, 8);
-            list.Add(search, search);      // fake entry with search value to define start of range 
+            if (!list.ContainsKey(search))
+                list.Add(search, search);      // fake entry with search value to define start of range 
             int result_begin = -1;
             // result_begin is the highest-sorted key ending in "##", and only keys sorted before
             // it are candidates. With no such key the method returns null.
