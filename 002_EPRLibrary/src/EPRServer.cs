@@ -34,6 +34,11 @@ namespace EPRLibrary
         private TcpClient serviceClient = null;
 
         /// <summary>
+        /// Signalisiert, dass der Client-Thread seine Verbindung übernommen hat.
+        /// </summary>
+        private readonly AutoResetEvent clientAccepted = new AutoResetEvent(false);
+
+        /// <summary>
         /// TCP Service listener to wait for any client request.
         /// </summary>
         private TcpListener tcpListener = null;
@@ -90,7 +95,7 @@ namespace EPRLibrary
             Boolean bOpen = false;
             try
             {
-                tcpListener = new TcpListener(IPAddress.Any, port);
+                tcpListener = new TcpListener(IPAddress.Loopback, port);
                 tcpListener.Start();
                 bOpen = true;
             }
@@ -128,6 +133,7 @@ namespace EPRLibrary
         public void start()
         {
             bInterrupted = false;
+            bStopClient = false;
             serverThread = new Thread(run);
             serverThread.Name = THREAD_NAME;
             serverThread.Start();
@@ -181,6 +187,7 @@ namespace EPRLibrary
                         clientThread = new Thread(listen);
                         clientThread.IsBackground = true;
                         clientThread.Start();
+                        clientAccepted.WaitOne();
                     }
                     catch (Exception)
                     {
@@ -208,15 +215,21 @@ namespace EPRLibrary
         /// </summary>
         private void listen()
         {
+            TcpClient client = serviceClient;
+            clientAccepted.Set();
             try
             {
-                while (serviceClient.Connected || !bStopClient)
+                while (client.Connected && !bStopClient)
                 {
-                    int len = serviceClient.Available;
+                    if (client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0)
+                    {
+                        break;
+                    }
+                    int len = client.Available;
                     if (len > 0)
                     {
-                        buffer = new Byte[len];
-                        NetworkStream clientStream = serviceClient.GetStream();
+                        byte[] buffer = new Byte[len];
+                        NetworkStream clientStream = client.GetStream();
 
                         if (clientStream.DataAvailable)
                         {
