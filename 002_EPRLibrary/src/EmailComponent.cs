@@ -164,6 +164,7 @@ namespace EPRLibrary
                         }
 
                         mailException = sendMailSynchron(mailMessage, cn.SmtpServer, port, credentials);
+                        mailMessage.Dispose();
                     }
 
                     if (cn.SendSummary.Equals("True"))
