@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using EPRLibrary;
@@ -72,6 +73,31 @@ namespace EPR.Tests
             Assert.Equal(4, data.getTableSize());
             Assert.Equal(4, data.getAmountErrors());
             Assert.StartsWith("Unable to read permissions", (string)data.getTable().Rows[0][DataHandler.TABLE_COL_USER]);
+        }
+
+        [Fact]
+        public void FileReportPagesFollowOnWithoutRepeatingOrLosingALine()
+        {
+            ClsXmlConfig config = TestProfiles.Config("LibPages", TestProfiles.NewFolder("pages"));
+            string reportName = "2026-12-14_101010-100_M_FS";
+            Directory.CreateDirectory(config.resultPath + "\\" + reportName);
+            int rows = new ReportData().getPageSize() + 1;
+            File.WriteAllText(config.resultPath + "\\" + reportName + "\\LibPages.csv", string.Join("\r\n", Enumerable.Range(1, rows)
+                .Select(i => i + ";/p" + i + ";u;Read;False;id;Direct Permission;Allow;Local").Concat(new[] { ">>>" + rows + ":0" })));
+
+            ReportData data = new ReportData();
+            data.setReportName(reportName);
+            string message;
+            foreach (int start in new[] { 0, rows - 1 })
+            {
+                // the report view asks for each page from the row index it shows first
+                data.setRequiredRecord(start);
+                data = DataHandler.loadData(data, config, config.resultPath, null, out message);
+                Assert.Null(message);
+                Assert.Equal(rows, data.getTableSize());
+                Assert.Equal(Math.Min(rows - start, data.getPageSize()), data.getTable().Rows.Count);
+                Assert.Equal("/p" + (start + 1), data.getRow(start)[0]);
+            }
         }
 
         [Fact]

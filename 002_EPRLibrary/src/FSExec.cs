@@ -55,15 +55,16 @@ namespace EPRLibrary
 
 				String line = "";
 				reader = new StreamReader(report, Encoding.UTF8);
-				// Lines are counted from 1, so the page takes lines from the start record up to
-				// start plus page size, e.g. start 11 and size 10 read lines 11 to 20.
+				// Lines are counted from 1 and records from 0, so the page takes the lines after
+				// the start record up to start plus page size, e.g. start 10 and size 10 read
+				// lines 11 to 20.
 				long tlcRecords = data.getStartRecord();
 				long rangeRecords = tlcRecords + data.getPageSize();
 				while (!reader.EndOfStream)
 				{
 					line = reader.ReadLine();
 					count++;
-					if (count < tlcRecords)
+					if (count <= tlcRecords)
 						continue;
 					// The trailer line written by writeCount starts with ">>>" and holds counts,
 					// not a record, so reading stops there.
@@ -198,13 +199,14 @@ namespace EPRLibrary
 					if (message != null)
 						throw new Exception(message);
 
-					// The header flag is true on every pass, so a column header line is written
-					// before each page.
-					if (!writeCSV(reportType, logNewFilePath, data.getTable(), maxFileSize, true, out message) || message != null)
+					// The header flag is true only on the first pass, so a column header line is
+					// written once at the start of the file.
+					if (!writeCSV(reportType, logNewFilePath, data.getTable(), maxFileSize, !bHeader, out message) || message != null)
 					{
 						string text = message != null ? message : "";
 						throw new Exception("Error on writing the CSV file. " + text);
 					}
+					bHeader = true;
 					// The next page starts where this one ended; if the end record never grows,
 					// the loop does not end.
 					requiredRecord = data.getEndRecord();
