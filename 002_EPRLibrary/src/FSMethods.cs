@@ -80,13 +80,12 @@ namespace EPRLibrary
                             }
                             else
                             {
-                                // A non-null entry is treated as a group; identities that are
-                                // neither a cached user nor found in the domain become Local rows.
+                                // A domain entry held in the cache as a group is expanded; identities
+                                // that are neither a cached user nor a cached group become Local rows.
                                 DirectoryEntry de = getDEfromIR(fsAccessRule.IdentityReference);
-                                if (de != null)
+                                EPRGroup group = (de != null) ? userCache.findGroupByDN(de.Properties["distinguishedname"].Value.ToString()) : null;
+                                if (group != null)
                                 {
-                                    EPRGroup group = userCache.findGroupByDN(de.Properties["distinguishedname"].Value.ToString());
-
                                     table = resolveGroup(table, group, fsAccessRule, currentPath, "Direct Permission");
                                 }
                                 else
@@ -134,7 +133,7 @@ namespace EPRLibrary
                 }
 
                 //Check for circral reference
-                if (!GroupPath.Contains(group.SAMAccountName + "\\") || direct)
+                if (!("\\" + GroupPath).Contains("\\" + group.SAMAccountName + "\\") || direct)
                 {
                     
                     string grp = (direct) ? "Direct Permission" : GroupPath;
@@ -150,9 +149,17 @@ namespace EPRLibrary
                         }
                         else
                         {
-                            // Any member not found as a cached user is taken to be a group.
+                            // Any member not found as a cached user is looked up as a group;
+                            // members that are neither are listed by their DN.
                             EPRGroup grp_ldap = userCache.findGroupByDN(user_dn);
-                            table = resolveGroup(table, grp_ldap, fsAccessRule, PathInFileSystem, GroupPath);
+                            if (grp_ldap != null)
+                            {
+                                table = resolveGroup(table, grp_ldap, fsAccessRule, PathInFileSystem, GroupPath);
+                            }
+                            else
+                            {
+                                table = DataHandler.addRow(table, PathInFileSystem, user_dn, checkRights(fsAccessRule.FileSystemRights.ToString()), fsAccessRule.IsInherited.ToString(), fsAccessRule.IdentityReference.Value, GroupPath, fsAccessRule.AccessControlType.ToString(), DataViews.RowType.Local.ToString());
+                            }
                         }
                     }
                 }
@@ -209,7 +216,6 @@ namespace EPRLibrary
 
 
 
-                        objSearchAD.Dispose();
 
                         
 
@@ -256,6 +262,8 @@ namespace EPRLibrary
                         }
                    
                     } while (!completed);
+
+                    objSearchAD.Dispose();
 
                     
                 
