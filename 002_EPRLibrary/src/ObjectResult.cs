@@ -24,7 +24,7 @@ namespace EPRLibrary
         #region Constructor
         private ObjectResult()
         {
-            queue = new Queue();
+            queue = Queue.Synchronized(new Queue());
         }
         #endregion
 
