@@ -118,10 +118,12 @@ namespace EPRLibrary
              runResult = false;
              lastError = null;
              string message = null;
+             bool stored = false;
              try
              {
                  // store data
                  store(out message);
+                 stored = runResult;
              }
              catch (Exception ex)
              {
@@ -148,8 +150,9 @@ namespace EPRLibrary
                          runResult = FSExec.writeEndData(profile.profileName, path, table.Rows.Count, 0);
                          break;
                  }
-                 // runResult now holds the closing-record result, not the store result. The
-                 // partial output is removed if that record failed or cancel() was called
+                 runResult = runResult && stored;
+                 // runResult now holds both the store and the closing-record result. The
+                 // partial output is removed if either failed or cancel() was called
                  // meanwhile.
                  if (!runResult || bCancel)
                  {
