@@ -746,17 +746,17 @@ namespace EPR
                 {
                     case ServiceControllerStatus.Running:
                         {
-                            this.lblFooterService.Image = (System.Drawing.Image)EPR.Properties.Resources.gear_run_16x16;
+                            this.lblFooterService.Image = EPR.Properties.Resources.gear_run_16x16;
                         }
                         break;
                     case ServiceControllerStatus.Stopped:
                         {
-                            this.lblFooterService.Image = (System.Drawing.Image)EPR.Properties.Resources.gear_stop_16x16;
+                            this.lblFooterService.Image = EPR.Properties.Resources.gear_stop_16x16;
                         }
                         break;
                     case ServiceControllerStatus.Paused:
                         {
-                            this.lblFooterService.Image = (System.Drawing.Image)EPR.Properties.Resources.gear_pause_16x16;
+                            this.lblFooterService.Image = EPR.Properties.Resources.gear_pause_16x16;
                         }
                         break;
                     // All pending states share the same refresh icon.
@@ -765,7 +765,7 @@ namespace EPR
                     case ServiceControllerStatus.PausePending:
                     case ServiceControllerStatus.StopPending:
                         {
-                            this.lblFooterService.Image = (System.Drawing.Image)EPR.Properties.Resources.gear_refresh_16x16;
+                            this.lblFooterService.Image = EPR.Properties.Resources.gear_refresh_16x16;
                         }
                         break;
                 }
@@ -784,7 +784,7 @@ namespace EPR
             }
             catch (Exception)
             {
-                this.lblFooterService.Image = (System.Drawing.Image)EPR.Properties.Resources.gear_forbidden_16x16;
+                this.lblFooterService.Image = EPR.Properties.Resources.gear_forbidden_16x16;
                 lblFooterService.Text = "No service installed.";
 
                 lblFooterRunAsService.Visible = false;

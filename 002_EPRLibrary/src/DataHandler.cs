@@ -255,7 +255,7 @@ namespace EPRLibrary
         {
             // Fields split on semicolons, with no quote handling, so a field containing ';' shifts
             // later columns.
-            return (object[])row.Split(';');
+            return row.Split(';');
         }
 
         /*Read last bytes of file to get the amount of entries and errors*/

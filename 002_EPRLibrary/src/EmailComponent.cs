@@ -68,13 +68,13 @@ namespace EPRLibrary
             {
                 // Mono's SmtpClient refuses default credentials; it then sends with none.
                 try { smtpClient.UseDefaultCredentials = true; } catch (NotImplementedException) { }
-                smtpClient.Credentials = (System.Net.ICredentialsByHost) CredentialCache.DefaultNetworkCredentials;
+                smtpClient.Credentials = CredentialCache.DefaultNetworkCredentials;
             }
             else
             {
                 smtpClient.EnableSsl = true;
                 smtpClient.UseDefaultCredentials = false;
-                smtpClient.Credentials = (System.Net.ICredentialsByHost) credentials;
+                smtpClient.Credentials = credentials;
             }
 
             smtpClient.Port = port;
@@ -218,7 +218,7 @@ namespace EPRLibrary
             string bodyText = string.Empty;
             string result = "successfully";
 
-            TimeSpan timeSpan = (TimeSpan)(stopTime - startTime);
+            TimeSpan timeSpan = stopTime - startTime;
 
             if (!bSuccess)
                 result = (msgText == null) ? "failed" : msgText;
