@@ -226,7 +226,7 @@ namespace EPR
                 writer = TextWriter.Synchronized(stream);
                 foreach (System.Data.DataRow row in dtReport.Rows)
                 {
-                    backgroundWorker.ReportProgress(_progressValue, new String(("Processing " + row[0].ToString()).ToCharArray()));
+                    backgroundWorker.ReportProgress(_progressValue, "Processing " + row[0].ToString());
                     AccessControlType act = (row[6].ToString().Equals("Allow") ? AccessControlType.Allow : AccessControlType.Deny);
                     DataViewRow dvr = new EPRLibrary.DataViewRow(row[0], row[1], row[2], row[3], row[4], row[5], act, String.Empty, null);
                     string space = "";
@@ -281,7 +281,7 @@ namespace EPR
                 // Now write all the rows.
                 foreach (DataRow dr in dtReport.Rows)
                 {
-                    backgroundWorker.ReportProgress(_progressValue, new String(("Processing " + dr[0].ToString()).ToCharArray()));
+                    backgroundWorker.ReportProgress(_progressValue, "Processing " + dr[0].ToString());
                     for (int i = 0; i < iColCount; i++)
                     {
                         // A DBNull is written as an empty field without qualifiers. The delimiter

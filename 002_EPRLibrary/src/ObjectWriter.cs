@@ -156,7 +156,7 @@ namespace EPRLibrary
                  // meanwhile.
                  if (!runResult || bCancel)
                  {
-                     bool b = deleteResult();
+                     deleteResult();
                  }
              }
          }
@@ -259,7 +259,7 @@ namespace EPRLibrary
                  // record failed.
                  if (!bFinish && (!runResult || bCancel))
                  {
-                     bool b = deleteResult();
+                     deleteResult();
                  }
              }
          }
