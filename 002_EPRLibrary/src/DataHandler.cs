@@ -268,20 +268,20 @@ namespace EPRLibrary
             {
                 stream = new FileStream(fi.FullName, FileMode.Open);
 
-                int GSFileSize = (int)stream.Length;
+                int fileLength = (int)stream.Length;
                 byte[] data = new byte[sizeToRead];
                 // Positions the stream 50 bytes before the end; a shorter file, such as the lone
                 // trailer of a delta without differences, is read whole.
-                stream.Position = Math.Max(0, GSFileSize - sizeToRead);
+                stream.Position = Math.Max(0, fileLength - sizeToRead);
                 long index = stream.Seek(0, SeekOrigin.Current);
-                int bresults = stream.Read(data, 0, sizeToRead);
+                int bytesRead = stream.Read(data, 0, sizeToRead);
                 StringBuilder sb = new StringBuilder();
                 Encoding enc = Encoding.UTF8;
                 string results = "";
                 // Line breaks become "###" so the last break in the tail can be found with one
                 // LastIndexOf call. A file read whole gets one in front of its first line, in
                 // place of its byte order mark.
-                results = ((index == 0 ? "\r\n" : "") + enc.GetString(data, 0, bresults).TrimStart('\uFEFF')).Replace("\r\n", "###");
+                results = ((index == 0 ? "\r\n" : "") + enc.GetString(data, 0, bytesRead).TrimStart('\uFEFF')).Replace("\r\n", "###");
                 int iEnd = results.LastIndexOf("###");
                 if (iEnd >= 0)
                 {
@@ -289,8 +289,8 @@ namespace EPRLibrary
                     // expected to hold "entries:errors" after that offset; a missing or
                     // non-numeric field throws and the method returns null.
                     string resultsFinal = results.Substring(iEnd + 3 + 3 /*###*/);
-                    string[] results2 = resultsFinal.Split(':');
-                    dataReport = new DataReport(0, fi.Name, long.Parse(results2[0]), long.Parse(results2[1]));
+                    string[] countParts = resultsFinal.Split(':');
+                    dataReport = new DataReport(0, fi.Name, long.Parse(countParts[0]), long.Parse(countParts[1]));
                 }
             }
             catch (Exception) { }

@@ -76,7 +76,7 @@ namespace EPRLibrary
             cache = response.getCached();
             text = response.getMessage();
 
-            string elaaped = "Elapsed time: " + EPRHelper.getElapsedTime(startTime);
+            string elapsedText = "Elapsed time: " + EPRHelper.getElapsedTime(startTime);
 
             switch (id)
             {
@@ -84,13 +84,13 @@ namespace EPRLibrary
                     // Invoke marshals the label update onto the UI thread and blocks until it
                     // finishes, so update() may be called from a worker thread; setting
                     // display.Text directly from that thread would fail.
-                    display.Invoke(new updateMessageCallback(updateMessage), new object[]{"Found " + numObj + " objects to analyze. " + StatusSuffix, elaaped, false});
+                    display.Invoke(new updateMessageCallback(updateMessage), new object[]{"Found " + numObj + " objects to analyze. " + StatusSuffix, elapsedText, false});
                     break;
                 case 2:
-                    display.Invoke(new updateMessageCallback(updateMessage), new object[] {"Analyzed objects: " + numObj + " / " + amount + ", generated results: " + results + ", AD objects: "+cache, elaaped, false});
+                    display.Invoke(new updateMessageCallback(updateMessage), new object[] {"Analyzed objects: " + numObj + " / " + amount + ", generated results: " + results + ", AD objects: "+cache, elapsedText, false});
                     break;
                 case 3:
-                    display.Invoke(new updateMessageCallback(updateMessage), new object[] {"Write next " + numObj + " results into storage. Currently stored " + results + " results.", elaaped, false});
+                    display.Invoke(new updateMessageCallback(updateMessage), new object[] {"Write next " + numObj + " results into storage. Currently stored " + results + " results.", elapsedText, false});
                     break;
                 case 4:
                     // For report comparison numObj is a step code, not a count: 1 replaces the
@@ -99,19 +99,19 @@ namespace EPRLibrary
                     switch (numObj)
                     {
                         case 0:
-                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {", " + text +"\r\n", elaaped, true});
+                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {", " + text +"\r\n", elapsedText, true});
                             break;
                         case 1:
-                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {"1/3  Loading first report: '" + text + "'", elaaped, false});
+                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {"1/3  Loading first report: '" + text + "'", elapsedText, false});
                             break;
                         case 2:
-                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {"2/3  Loading second report: '" + text + "'", elaaped, true});
+                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {"2/3  Loading second report: '" + text + "'", elapsedText, true});
                             break;
                         case 3:
-                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {"3/3  Comparing reports ...\r\n", elaaped, true});
+                            display.Invoke(new updateMessageCallback(updateMessage), new object[] {"3/3  Comparing reports ...\r\n", elapsedText, true});
                             break;
                         case 4:
-                            display.Invoke(new updateMessageCallback(updateMessage), new object[] { "", elaaped, true });
+                            display.Invoke(new updateMessageCallback(updateMessage), new object[] { "", elapsedText, true });
                             break;
                     }
                     break;

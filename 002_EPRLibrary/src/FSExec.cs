@@ -58,13 +58,13 @@ namespace EPRLibrary
 				// Lines are counted from 1 and records from 0, so the page takes the lines after
 				// the start record up to start plus page size, e.g. start 10 and size 10 read
 				// lines 11 to 20.
-				long tlcRecords = data.getStartRecord();
-				long rangeRecords = tlcRecords + data.getPageSize();
+				long startRecord = data.getStartRecord();
+				long endRecord = startRecord + data.getPageSize();
 				while (!reader.EndOfStream)
 				{
 					line = reader.ReadLine();
 					count++;
-					if (count <= tlcRecords)
+					if (count <= startRecord)
 						continue;
 					// The trailer line written by writeCount starts with ">>>" and holds counts,
 					// not a record, so reading stops there.
@@ -72,9 +72,9 @@ namespace EPRLibrary
 						break;
 
 					table = extractAndAddRow(table, line);
-					// The test comes after the add, so the line at rangeRecords is still included
+					// The test comes after the add, so the line at endRecord is still included
 					// in the page.
-					if (count >= rangeRecords)
+					if (count >= endRecord)
 						break;
 				}
 			}
