@@ -224,7 +224,7 @@ namespace EPRLibrary
             object[] ret = new object[2];
             List<object> list = new List<object>();
             SortedList slist = new SortedList();
-            String configFile = null;
+            String listMessage = null;
             
             try
             {
@@ -246,7 +246,7 @@ namespace EPRLibrary
                         switch (storeType)
                         {
                             case StoreType.DATABASE:
-                                DataList outList = DBMethods.getReportList(conf, ReportType.REPORT, out configFile);
+                                DataList outList = DBMethods.getReportList(conf, ReportType.REPORT, out listMessage);
                                 for (int index = 0; index < outList.Count; index++)
                                 {
                                     DataReport sL = (DataReport)outList.getValue(index);
@@ -567,9 +567,9 @@ namespace EPRLibrary
             first.TableName = "FirstTable";
             second.TableName = "SecondTable";
 
-            bool addrows = false, chkbuilded = false;
+            bool bFailed = false, bLoadingData = false;
             
-            DataTable outtn = new DataTable("Change");
+            DataTable unmatchedRows = new DataTable("Change");
             try
             {
                 using (DataSet dst = new DataSet())
@@ -603,60 +603,60 @@ namespace EPRLibrary
                     // No DataType is set, so Num is a string column and the counter is stored as
                     // text.
                     dc.ColumnName = "Num";
-                    outtn.Columns.Add(dc);
+                    unmatchedRows.Columns.Add(dc);
                     // add some columns needed to build, clone only structure for selected table input (SELECTED MIGHT BE COLUMN)
                     for (int index = 0; index < first.Columns.Count; index++)
                     {
-                        outtn.Columns.Add(first.Columns[index].ColumnName, first.Columns[index].DataType);
+                        unmatchedRows.Columns.Add(first.Columns[index].ColumnName, first.Columns[index].DataType);
                         if (bInterrupted)
                             throw new Exception("Execution has been interrupted");
                     }
                     // from now on much faster build
-                    outtn.BeginLoadData();
-                    chkbuilded = true;
+                    unmatchedRows.BeginLoadData();
+                    bLoadingData = true;
 
                     DataRow[] rows;
-                    object[] myOtherObjects = null;
+                    object[] rowValues = null;
                     int count = 0;
 
                     // again, HAVING TO LOOP THRU IS NECESSARY
-                    foreach (DataRow parentDataRaw in dst.Tables[0].Rows)
+                    foreach (DataRow parentRow in dst.Tables[0].Rows)
                     {
                         // Compare result in second to result in first, less evil recursive stacks?
-                        rows = parentDataRaw.GetChildRows(relation);
+                        rows = parentRow.GetChildRows(relation);
                         // A row with no child row has no identical row in the second table. The
                         // copy shifts values one place right to leave slot 0 for Num. With 3
-                        // source columns, outtn has 4 and the items land at 1 to 3.
+                        // source columns, unmatchedRows has 4 and the items land at 1 to 3.
                         if (rows == null || rows.Length == 0)
                         {
-                            myOtherObjects = new object[outtn.Columns.Count];
+                            rowValues = new object[unmatchedRows.Columns.Count];
 
-                            myOtherObjects[0] = ++count;
-                            Array.Copy(parentDataRaw.ItemArray, 0, myOtherObjects, 1, outtn.Columns.Count - 1);
+                            rowValues[0] = ++count;
+                            Array.Copy(parentRow.ItemArray, 0, rowValues, 1, unmatchedRows.Columns.Count - 1);
                             // Passing true accepts each row, so the result rows are Unchanged.
-                            outtn.LoadDataRow(myOtherObjects, true);
+                            unmatchedRows.LoadDataRow(rowValues, true);
                         }
                         if (bInterrupted)
                             throw new Exception("Execution has been interrupted");
                     }
                     // Cleared before EndLoadData so the finally block does not end the load a
                     // second time.
-                    chkbuilded = false;
-                    outtn.EndLoadData();
+                    bLoadingData = false;
+                    unmatchedRows.EndLoadData();
                 }
             }
             catch (Exception)
             {
-                addrows = true;
+                bFailed = true;
             }
             finally
             {
-                if (chkbuilded)
-                    outtn.EndLoadData();
-                if (addrows)
-                    outtn = null;
+                if (bLoadingData)
+                    unmatchedRows.EndLoadData();
+                if (bFailed)
+                    unmatchedRows = null;
             }
-            return outtn;
+            return unmatchedRows;
         }
 
         /**

@@ -166,7 +166,7 @@ namespace EPRLibrary
 
         private EPRUser getEPRUserfromIR(System.Security.Principal.IdentityReference IR)
         {
-            EPRUser sid = null;
+            EPRUser adUser = null;
             try
             {
                 ActiveDs.ADSystemInfo ads = new ActiveDs.ADSystemInfoClass();
@@ -176,7 +176,7 @@ namespace EPRLibrary
 
                 string[] fa = IR.Value.Split(new Char[] { '\\' });
                 if (fa.Length <= 1)
-                    return sid;
+                    return adUser;
                 string sam = fa[1];
                 string domain = fa[0];
 
@@ -199,13 +199,13 @@ namespace EPRLibrary
                 System.DirectoryServices.SearchResult SearchResults = ds.FindOne();
                 if (SearchResults != null)
                 {
-                    sid = new EPRUser();
-                    if (SearchResults.Properties["Displayname"].Count > 0) sid.Displayname = (string)SearchResults.Properties["Displayname"][0];
-                    if (SearchResults.Properties["SAMAccountName"].Count > 0) sid.SAMAccountName = (string)SearchResults.Properties["SAMAccountName"][0];
-                    if (SearchResults.Properties["Mail"].Count > 0) sid.Mail = (string)SearchResults.Properties["Mail"][0];
-                    if (SearchResults.Properties["distinguishedname"].Count > 0) sid.DN = (string)SearchResults.Properties["distinguishedname"][0];
+                    adUser = new EPRUser();
+                    if (SearchResults.Properties["Displayname"].Count > 0) adUser.Displayname = (string)SearchResults.Properties["Displayname"][0];
+                    if (SearchResults.Properties["SAMAccountName"].Count > 0) adUser.SAMAccountName = (string)SearchResults.Properties["SAMAccountName"][0];
+                    if (SearchResults.Properties["Mail"].Count > 0) adUser.Mail = (string)SearchResults.Properties["Mail"][0];
+                    if (SearchResults.Properties["distinguishedname"].Count > 0) adUser.DN = (string)SearchResults.Properties["distinguishedname"][0];
                     // Caches the found user so the next lookup is answered from memory.
-                    add(sid);
+                    add(adUser);
                 }
             }
             catch (Exception)
@@ -213,12 +213,12 @@ namespace EPRLibrary
                 // Wenn der User keine DN hat oder gelöscht wurde, 
                 // liefert SearchResults immer null.
             }
-            return sid;
+            return adUser;
         }
 
         private EPRUser getEPRUserfromSAM(string sam)
         {
-            EPRUser sid = null;
+            EPRUser adUser = null;
             try
             {
                 ActiveDs.ADSystemInfo ads = new ActiveDs.ADSystemInfoClass();
@@ -238,12 +238,12 @@ namespace EPRLibrary
                 System.DirectoryServices.SearchResult SearchResults = ds.FindOne();
                 if (SearchResults != null)
                 {
-                    sid = new EPRUser();
-                    if (SearchResults.Properties["Displayname"].Count > 0) sid.Displayname = (string)SearchResults.Properties["Displayname"][0];
-                    if (SearchResults.Properties["SAMAccountName"].Count > 0) sid.SAMAccountName = (string)SearchResults.Properties["SAMAccountName"][0];
-                    if (SearchResults.Properties["Mail"].Count > 0) sid.Mail = (string)SearchResults.Properties["Mail"][0];
-                    if (SearchResults.Properties["distinguishedname"].Count > 0) sid.DN = (string)SearchResults.Properties["distinguishedname"][0];
-                    add(sid);
+                    adUser = new EPRUser();
+                    if (SearchResults.Properties["Displayname"].Count > 0) adUser.Displayname = (string)SearchResults.Properties["Displayname"][0];
+                    if (SearchResults.Properties["SAMAccountName"].Count > 0) adUser.SAMAccountName = (string)SearchResults.Properties["SAMAccountName"][0];
+                    if (SearchResults.Properties["Mail"].Count > 0) adUser.Mail = (string)SearchResults.Properties["Mail"][0];
+                    if (SearchResults.Properties["distinguishedname"].Count > 0) adUser.DN = (string)SearchResults.Properties["distinguishedname"][0];
+                    add(adUser);
                 }
             }
             catch (Exception ex)
@@ -253,12 +253,12 @@ namespace EPRLibrary
                 // Wenn der User keine DN hat oder gelöscht wurde, 
                 // liefert SearchResults immer null.
             }
-            return sid;
+            return adUser;
         }
 
         private EPRUser getEPRUserfromDN(string DN)
         {
-            EPRUser sid = null;
+            EPRUser adUser = null;
             try
             {
                 ActiveDs.ADSystemInfo ads = new ActiveDs.ADSystemInfoClass();
@@ -282,16 +282,16 @@ namespace EPRLibrary
                     // null.
                     try
                     {
-                        sid = new EPRUser();
-                        if (SearchResults.Properties["Displayname"].Count > 0) sid.Displayname = (string)SearchResults.Properties["Displayname"][0];
-                        if (SearchResults.Properties["SAMAccountName"].Count > 0) sid.SAMAccountName = (string)SearchResults.Properties["SAMAccountName"][0];
-                        if (SearchResults.Properties["Mail"].Count > 0) sid.Mail = (string)SearchResults.Properties["Mail"][0];
-                        if (SearchResults.Properties["distinguishedname"].Count > 0) sid.DN = (string)SearchResults.Properties["distinguishedname"][0];
-                        add(sid);
+                        adUser = new EPRUser();
+                        if (SearchResults.Properties["Displayname"].Count > 0) adUser.Displayname = (string)SearchResults.Properties["Displayname"][0];
+                        if (SearchResults.Properties["SAMAccountName"].Count > 0) adUser.SAMAccountName = (string)SearchResults.Properties["SAMAccountName"][0];
+                        if (SearchResults.Properties["Mail"].Count > 0) adUser.Mail = (string)SearchResults.Properties["Mail"][0];
+                        if (SearchResults.Properties["distinguishedname"].Count > 0) adUser.DN = (string)SearchResults.Properties["distinguishedname"][0];
+                        add(adUser);
                     }
                     catch (Exception)
                     {
-                        sid = null;
+                        adUser = null;
                     }
                 }
             }
@@ -300,7 +300,7 @@ namespace EPRLibrary
                 // Wenn der User keine DN hat oder gelöscht wurde, 
                 // liefert SearchResults immer null.
             }
-            return sid;
+            return adUser;
         }
         #endregion
 
