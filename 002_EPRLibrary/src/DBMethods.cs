@@ -325,7 +325,7 @@ namespace EPRLibrary
         private static int addFinalResultToDatabase(int reportID, DataTable dtresult, ReportType type)
         {
             string sql = null;
-            int iSucess = 0;
+            int affectedRows = 0;
             try
             {
                 sql = type == ReportType.DELTA ? DBSql.SQL_SP_INSERTDELTARESULTS : DBSql.SQL_SP_INSERTRESULTS;
@@ -334,7 +334,7 @@ namespace EPRLibrary
                 param[0] = new EPRSqlParameter("@ReportID", SqlDbType.Int, reportID);
                 param[1] = new EPRSqlParameter(type == ReportType.DELTA ? "@DeltaReportResultItems" : "@ReportReultItems", SqlDbType.Structured, dtresult);
 
-                iSucess = DBConnector.getInstance().executeStoredProcedure(sql, param);
+                affectedRows = DBConnector.getInstance().executeStoredProcedure(sql, param);
 
                 string conErrors = DBConnector.getInstance().getLastException();
                 if (!string.IsNullOrEmpty(conErrors))
@@ -344,7 +344,7 @@ namespace EPRLibrary
             {
                 throw;
             }
-            return iSucess;
+            return affectedRows;
         }
 
         public static bool addDeltaResult(DataTable dtresult, ClsXmlConfig config, string reportName, string deltaName, out string message)
@@ -435,7 +435,7 @@ namespace EPRLibrary
         {
             bool bSuccess = false;
             message = null;
-            int profileID = 0, deltarofileID = 0, deltareportID = 0;
+            int profileID = 0, deltaProfileID = 0, deltareportID = 0;
             try
             {
                 if (!DBConnector.getInstance().open(profile))
@@ -445,8 +445,8 @@ namespace EPRLibrary
                 }
 
                 profileID = DBParts.getProfileID(config.profileName);
-                deltarofileID = DBParts.getDeltaProfileID(profileID, deltaName);
-                deltareportID = DBParts.getDeltaReportID(deltarofileID, data.getName());
+                deltaProfileID = DBParts.getDeltaProfileID(profileID, deltaName);
+                deltareportID = DBParts.getDeltaReportID(deltaProfileID, data.getName());
                 bool b = DBParts.updateDeltaReport(deltareportID, data.getAmount(), data.getErrors());
                 if (!b) throw new Exception("Report table could not be updated with numbers of results and errors");
                 bSuccess = true;
@@ -1243,7 +1243,7 @@ namespace EPRLibrary
         private static int runStoredProcedure(ClsXmlConfig config, string spName, EPRSqlParameter[] param, DataTable table, out string message)
         {
             int ret = 0;            
-            string sql = null;
+            string connectError = null;
             message = null;
             try
             {
@@ -1251,8 +1251,8 @@ namespace EPRLibrary
 
                 if (!DBConnector.getInstance().open(dbp))
                 {
-                    sql = DBConnector.getInstance().getLastException();
-                    throw new Exception(sql);
+                    connectError = DBConnector.getInstance().getLastException();
+                    throw new Exception(connectError);
                 }
 
                 ret = DBConnector.getInstance().executeStoredProcedure(spName, param, table);

@@ -346,12 +346,12 @@ namespace EPRLibrary
 			Boolean bWellknown = false;
 			try
 			{
-				String strDom = fsAccessRule.IdentityReference.Translate(typeof(System.Security.Principal.SecurityIdentifier)).ToString();
-				System.Security.Principal.SecurityIdentifier sid = new SecurityIdentifier(strDom);
+				String sidString = fsAccessRule.IdentityReference.Translate(typeof(System.Security.Principal.SecurityIdentifier)).ToString();
+				System.Security.Principal.SecurityIdentifier sid = new SecurityIdentifier(sidString);
 				// The SID is tested against every well-known type; the first match is enough.
-				foreach (WellKnownSidType sidt in Enum.GetValues(typeof(WellKnownSidType)))
+				foreach (WellKnownSidType sidType in Enum.GetValues(typeof(WellKnownSidType)))
 				{
-					if (sid.IsWellKnown(sidt))
+					if (sid.IsWellKnown(sidType))
 					{
 						bWellknown = true;
 						break;

@@ -568,12 +568,12 @@ namespace EPRLibrary
 			{
 				if (File.Exists(filePath))
 				{
-					long fsize = maxFileSize * 1024 * 1024;
+					long maxBytes = maxFileSize * 1024 * 1024;
 					FileInfo inf = new FileInfo(filePath);
-					Console.WriteLine("Writer: filesize: " + inf.Length + ", max: " + fsize);
+					Console.WriteLine("Writer: filesize: " + inf.Length + ", max: " + maxBytes);
 					// Going over the limit throws instead of returning false; the return value is
 					// always true.
-					if (inf.Length > fsize)
+					if (inf.Length > maxBytes)
 						throw new Exception("Report will not be send because it's size is limited to " + maxFileSize + " MB.");
 				}
 			}

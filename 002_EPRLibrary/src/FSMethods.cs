@@ -306,19 +306,19 @@ namespace EPRLibrary
                 // Identities with no domain part are never looked up.
                 if (RecordEntry.Length > 1)
                 {
-                    string w2k = RecordEntry[1];
+                    string samAccountName = RecordEntry[1];
                     string domain = RecordEntry[0];
 
-                    DirectorySearcher searchMachine;
-                    searchMachine = new DirectorySearcher(directoryObject, "(SAMAccountname=" + escapeLdapFilter(w2k) + ")");
-                    searchMachine.PropertiesToLoad.Add("memberOf");
+                    DirectorySearcher accountSearcher;
+                    accountSearcher = new DirectorySearcher(directoryObject, "(SAMAccountname=" + escapeLdapFilter(samAccountName) + ")");
+                    accountSearcher.PropertiesToLoad.Add("memberOf");
 
-                    SearchResult objSearcResult;
-                    objSearcResult = searchMachine.FindOne();
+                    SearchResult searchResult;
+                    searchResult = accountSearcher.FindOne();
 
-                    if (objSearcResult != null)
+                    if (searchResult != null)
                     {
-                        result = objSearcResult.GetDirectoryEntry();
+                        result = searchResult.GetDirectoryEntry();
                     }
                 }
             } catch (Exception ex)
