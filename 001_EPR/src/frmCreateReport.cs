@@ -574,7 +574,7 @@ namespace EPR
 									if(di.Exists)
 										di.Delete(true);
 								}
-								catch (Exception exxx)
+								catch (Exception)
 								{
 									cancelText = "The report generation has been cancelled.\r\nSome result data has been written into a file, but the directory could not be deleted now.\r\nDirectory: " + deleteFolder;
 								}

@@ -197,7 +197,7 @@ namespace EPR
                 // receives it.
                 if( loadProfile(sSelectedProfile) == false ) throw new Exception("Could not get XML Configuration!");
 
-                frmDeleting fd = new frmDeleting(1, xmlConfig, curTag, sSelectedProfile, "Delete complete profile");
+                frmDeleting fd = new frmDeleting(frmDeleting.DEL_PROFILE, xmlConfig, curTag, sSelectedProfile, "Delete complete profile");
                 if (DialogResult.OK == fd.ShowDialog())
                 {
                     // The list row and the tree node are removed only after the dialog confirms
@@ -244,7 +244,7 @@ namespace EPR
 
                 if (loadProfile(sProfileName) == false ) throw new Exception("Could not get XML Configuration!");
 
-                frmDeleting fd = new frmDeleting(2, xmlConfig, curTag, sDeltaProfile, "Delete delta profile");
+                frmDeleting fd = new frmDeleting(frmDeleting.DEL_PROFILEDELTA, xmlConfig, curTag, sDeltaProfile, "Delete delta profile");
                 if (DialogResult.OK == fd.ShowDialog())
                 {
                     if (lv_Summary.SelectedItems.Count > 0) lv_Summary.SelectedItems[0].Remove();
@@ -292,7 +292,7 @@ namespace EPR
             Node listNode = null;       // html report node
             EPRNodeTag curTag = null;   // current tag
             string sFolderName = "";    // folder to delete
-            bool bFolderSelected = false; // false = single folder / true all folders
+            bool bDeleteAll = false; // false = single report / true all reports
 
             try
             {
@@ -313,25 +313,25 @@ namespace EPR
                     // all" (no folder name) and a single report node means "delete this report",
                     // named by its tree text.
                     sFolderName = (curTag.NodeType == NodeType.REPORTLIST) ? null : curNode.Text;
-                    bFolderSelected = (curTag.NodeType == (NodeType.REPORTLIST)) ? true : false;
+                    bDeleteAll = (curTag.NodeType == (NodeType.REPORTLIST)) ? true : false;
                 }
 
 
-                // Each delete mode selects its own frmDeleting code: 3 deletes all reports of the
-                // profile, 5 deletes a single report; the delta path uses 4 and 6, profiles use 1
-                // and 2.
-                int by = (bFolderSelected) ? 3 : 5;
+                // Each delete mode selects its own frmDeleting code: DEL_REPORTALL deletes all reports
+                // of the profile, DEL_REPORT a single report; the delta path and profiles have their
+                // own codes.
+                int deleteMode = (bDeleteAll) ? frmDeleting.DEL_REPORTALL : frmDeleting.DEL_REPORT;
                 // Deleting all reports shows the profile name; deleting a single report shows the
                 // folder name.
-                string text = (bFolderSelected) ? xmlConfig.profileName : sFolderName;
-                string title = (bFolderSelected) ? "Delete all reports" : "Delete single report";
+                string text = (bDeleteAll) ? xmlConfig.profileName : sFolderName;
+                string title = (bDeleteAll) ? "Delete all reports" : "Delete single report";
 
                 frmDeleting fd;
-                fd = new frmDeleting(by, xmlConfig, curTag, text, title);
+                fd = new frmDeleting(deleteMode, xmlConfig, curTag, text, title);
 
                 if (DialogResult.OK == fd.ShowDialog())
                 {
-                    if (bFolderSelected)
+                    if (bDeleteAll)
                     {
                         // Repeatedly removes the child at index EPRNodes.NODE_CONFIG until none
                         // are left; this clears the list only if that index points at the first
@@ -369,7 +369,7 @@ namespace EPR
             Node listNode = null;       // html report node
             EPRNodeTag curTag = null;   // current tag
             string sFolderName = "";    // folder to delete
-            bool bFolderSelected = false; // false = single folder / true all folders
+            bool bDeleteAll = false; // false = single report / true all reports
 
             try
             {
@@ -389,18 +389,18 @@ namespace EPR
                     // With no selection, a report list node means "delete all delta reports" and
                     // sFolderName stays null.
                     sFolderName = (curTag.NodeType == NodeType.REPORTLIST) ? null : curNode.Text;
-                    bFolderSelected = (curTag.NodeType == (NodeType.REPORTLIST)) ? true : false;
+                    bDeleteAll = (curTag.NodeType == (NodeType.REPORTLIST)) ? true : false;
                 }
 
-                // Delta deletes use codes 4 (all) and 6 (single), unlike 3 and 5 for plain
+                // Delta deletes use their own codes for all and single, unlike those for plain
                 // reports.
-                int by = (bFolderSelected) ? 4 : 6;
-                String title = (bFolderSelected) ? "Delete all delta reports" : "Delete single delta report";
+                int deleteMode = (bDeleteAll) ? frmDeleting.DEL_REPORTDELTAALL : frmDeleting.DEL_REPORTDELTA;
+                String title = (bDeleteAll) ? "Delete all delta reports" : "Delete single delta report";
 
-                frmDeleting fd = new frmDeleting(by, xmlConfig, curTag, sFolderName, title);
+                frmDeleting fd = new frmDeleting(deleteMode, xmlConfig, curTag, sFolderName, title);
                 if (DialogResult.OK == fd.ShowDialog())
                 {
-                    if (bFolderSelected)
+                    if (bDeleteAll)
                     {
                         // Same removal loop as for plain reports; it depends on the child at
                         // EPRNodes.NODE_CONFIG being present on every pass.

@@ -271,9 +271,9 @@ namespace EPR {
 
                 bRet = true;
             }
-            catch (Exception Default)
+            catch (Exception ex)
             {
-                MessageBoxEx.Show(this, Default.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBoxEx.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // bRet is true only when the database exists and is reachable. On failure the
