@@ -303,7 +303,7 @@ namespace EPR {
         /// </summary>
         public bool testConnection(out String message) {
             bool bRet = false;
-            String dummy = null;
+            String errorMessage = null;
 
             message = null;
             try {
@@ -319,7 +319,7 @@ namespace EPR {
                 String username = chkWindowsAuth.Checked ? null : txtUsername.Text;
                 String password = chkWindowsAuth.Checked ? null : txtPassword.Text;
 
-                bRet = EPRLibrary.DBMethods.testConnection(chkWindowsAuth.Checked, server, "", true, username, password, true, out dummy);
+                bRet = EPRLibrary.DBMethods.testConnection(chkWindowsAuth.Checked, server, "", true, username, password, true, out errorMessage);
 
             }
             catch (Exception e) {
@@ -330,8 +330,8 @@ namespace EPR {
                 btnTestDatabase.Enabled = bRet;
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 System.Windows.Forms.Application.DoEvents();
-                if (null != dummy)
-                    message = dummy;
+                if (null != errorMessage)
+                    message = errorMessage;
             }
             return (bRet);
         }

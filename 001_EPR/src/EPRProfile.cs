@@ -21,7 +21,7 @@ namespace EPR
             EPRNodeTag tag, out string message)
         {
             bool bResult = false;
-            string dummy = null;
+            string errorMessage = null;
             try
             {
                 // Report types other than Report and Delta skip validation and setting, and go
@@ -30,31 +30,31 @@ namespace EPR
                 {
                     case ReportType.REPORT:
                         {
-							if(!validateProfileReport(ctrl, out dummy)) throw new Exception(dummy);
+							if(!validateProfileReport(ctrl, out errorMessage)) throw new Exception(errorMessage);
                             if(!setProfileReport(config, ctrl)) throw new Exception("The profile '" + config.profileName + "' could not be updated!");
                             break;
                         }
                     case ReportType.DELTA:
                         {
-                            if(!validateProfileDeltaReport(ctrl, out dummy)) throw new Exception(dummy);
+                            if(!validateProfileDeltaReport(ctrl, out errorMessage)) throw new Exception(errorMessage);
                             if(!setProfileDeltaReport(config, tag.ProfileName, tag.DeltaProfileName, ctrl)) throw new Exception("The delta profile '" + tag.DeltaProfileName + "' could not be updated!");
                             break;
                         }
                 }
 
-                if(!saveUpdate(config, out dummy)) throw new Exception("The profile '" + config.profileName + "' could not be saved!");
+                if(!saveUpdate(config, out errorMessage)) throw new Exception("The profile '" + config.profileName + "' could not be saved!");
                 bResult = true;
             }
             catch(Exception e)
             {
-                // dummy is cleared before being appended to, so message ends up as the exception
+                // errorMessage is cleared before being appended to, so message ends up as the exception
                 // text followed by a line break.
-                dummy = "";
-                dummy += e.Message + "\r\n" + dummy;
+                errorMessage = "";
+                errorMessage += e.Message + "\r\n" + errorMessage;
             }
             finally
             {
-                message = dummy;
+                message = errorMessage;
             }
             return bResult;
         }
@@ -72,7 +72,7 @@ namespace EPR
             NotificationControl notify, EPRControls.EPRScheduleControl schedule, out string message)
         {
             bool bResult = false;
-            string dummy = null;
+            string errorMessage = null;
             try
             {
                 ClsXmlConfig data = new ClsXmlConfig();
@@ -103,15 +103,15 @@ namespace EPR
                 {
                     if(!EPRLibrary.DBExec.createProfile(data, ReportType.REPORT, data.storeSystem.sqlData.serverName, 
                         data.storeSystem.sqlData.database, data.profileName, EPRLibrary.EPRConst.Profiles, null, null, 
-                        out dummy)) 
+                        out errorMessage)) 
                         throw new Exception(header + "created, because data could not be stored into the database!" );
                 }
 
                 if(!EPRLibrary.XMLHandler.createProfileXML(data)) throw new Exception(header + "saved!");
                 bResult = true;
             }
-            catch(Exception e) { dummy = e.Message; }
-            finally { message = dummy; }
+            catch(Exception e) { errorMessage = e.Message; }
+            finally { message = errorMessage; }
 
             return bResult;
         }
@@ -124,7 +124,7 @@ namespace EPR
             NotificationControl notify, EPRControls.EPRScheduleControl schedule, out string message)
         {
             bool bResult = false;
-            string dummy = null;
+            string errorMessage = null;
             try
             {
                 ClsXmlDeltaReport data = new ClsXmlDeltaReport();
@@ -152,7 +152,7 @@ namespace EPR
                 {
                     if(!EPRLibrary.DBExec.createProfile(config, ReportType.DELTA, config.storeSystem.sqlData.serverName, 
                         config.storeSystem.sqlData.database, config.profileName, null, deltaName, data.deltaReportPath, 
-                        out dummy))
+                        out errorMessage))
                         throw new Exception(header + "created, because data could not be stored into the database!" );
                 }
 
@@ -160,8 +160,8 @@ namespace EPR
 
                 bResult = true;
             }
-            catch(Exception e) { dummy = e.Message; }
-            finally { message = dummy; }
+            catch(Exception e) { errorMessage = e.Message; }
+            finally { message = errorMessage; }
 
             return bResult;
         }
@@ -235,7 +235,7 @@ namespace EPR
         private static bool validateProfileReport(System.Windows.Forms.UserControl[] ctrl, out string message)
         {
             bool bResult = false;
-            string dummy = null;
+            string errorMessage = null;
             try
             {
                 // Checks run in order and stop at the first failure, whose text becomes the
@@ -246,8 +246,8 @@ namespace EPR
 			    // that is the message given on failure.
 			    if(!((AnalyseControl)ctrl[EPRLibrary.EPRConst.CTRL_ANALYZE]).isValid()) 
                     throw new Exception("You must specify atleast one folder to analyze!");
-                if(!((NotificationControl)ctrl[EPRLibrary.EPRConst.CTRL_NOTIFY]).validateNotification(out dummy)) 
-                    throw new Exception(dummy);
+                if(!((NotificationControl)ctrl[EPRLibrary.EPRConst.CTRL_NOTIFY]).validateNotification(out errorMessage)) 
+                    throw new Exception(errorMessage);
                 if(((NotificationControl)ctrl[EPRLibrary.EPRConst.CTRL_NOTIFY]).getNotifyInfo() == null)
                     throw new Exception("Notification values could not be read!");
                 if(!((EPRControls.EPRScheduleControl)ctrl[EPRLibrary.EPRConst.CTRL_SCHEDULE]).isValid()) 
@@ -255,8 +255,8 @@ namespace EPR
 
                 bResult = true;
             }
-            catch(Exception e) {dummy = e.Message;}
-            finally { message = dummy; }
+            catch(Exception e) {errorMessage = e.Message;}
+            finally { message = errorMessage; }
 
             return bResult;
         }
@@ -267,15 +267,15 @@ namespace EPR
         private static bool validateProfileDeltaReport(System.Windows.Forms.UserControl[] ctrl, out string message)
         {
             bool bResult = false;
-            string dummy = null;
+            string errorMessage = null;
             try
             {
                 if (String.IsNullOrEmpty(((GeneralTabControl)ctrl[EPRLibrary.EPRConst.CTRL_GENERAL]).ProfileName)) 
                     throw new Exception("The delta profile name must not be empty!");
 			    if(!((DeltaCompareControl)ctrl[EPRLibrary.EPRConst.CTRL_COMPARE]).validate()) 
                     throw new Exception("Compare values are not valid!");
-                if(!((NotificationControl)ctrl[EPRLibrary.EPRConst.CTRL_NOTIFY]).validateNotification(out dummy)) 
-                    throw new Exception(dummy);
+                if(!((NotificationControl)ctrl[EPRLibrary.EPRConst.CTRL_NOTIFY]).validateNotification(out errorMessage)) 
+                    throw new Exception(errorMessage);
                 if(((NotificationControl)ctrl[EPRLibrary.EPRConst.CTRL_NOTIFY]).getNotifyInfo() == null)
                     throw new Exception("Notification values could not be read!");
                 if(!((EPRControls.EPRScheduleControl)ctrl[EPRLibrary.EPRConst.CTRL_SCHEDULE]).isValid()) 
@@ -283,8 +283,8 @@ namespace EPR
 
                 bResult = true;
             }
-            catch(Exception e) { dummy = e.Message; }
-            finally { message = dummy; }
+            catch(Exception e) { errorMessage = e.Message; }
+            finally { message = errorMessage; }
 
             return bResult;
         }

@@ -281,7 +281,7 @@ namespace EPR
 
         public void analyze()
         {
-            bool bRunning = false;
+            bool bCompared = false;
             bool bStoring = false;
             long t = 0;
 
@@ -343,19 +343,19 @@ namespace EPR
                 bool bc = (deltaHandler.getComapreResult() == 1) ||
                           (deltaHandler.getComapreResult() == 0);
 
-                bRunning = bc;
+                bCompared = bc;
 
                 this.dtReport = deltaHandler.getResultTable();
 
 
-                result += bRunning ? "\r\nReport has been generated. " : "\r\nProbably an error occurred during comparison. ";
+                result += bCompared ? "\r\nReport has been generated. " : "\r\nProbably an error occurred during comparison. ";
                 lblStep01Description.Invoke(new updateStepsCallback(updateSteps), new object[] {1, result});                
                 // Checked only after the comparison thread has ended and step 1 text is written,
                 // so a cancel still shows what step 1 produced before aborting.
                 if (bIsInterrupted) throw new Exception("Report generation cancelled");
 
 
-                if (bRunning)
+                if (bCompared)
                 {
                     // Cancel is disabled before writing starts; the write loop below does not
                     // check bIsInterrupted.
@@ -408,12 +408,12 @@ namespace EPR
 
                 // Success needs both steps: a completed comparison and a successful write. The
                 // endResult field decides the DialogResult returned by Close.
-                this.endResult = this.bResult = !bRunning ? false : bStoring;
+                this.endResult = this.bResult = !bCompared ? false : bStoring;
 
                 // Appends only when the comparison failed and result is still empty; after step 1,
                 // result already holds text, so in practice nothing is appended.
-                result += !(bRunning || !string.IsNullOrEmpty(result)) ? "Delta report generation failed. " : "";
-                if (bRunning)
+                result += !(bCompared || !string.IsNullOrEmpty(result)) ? "Delta report generation failed. " : "";
+                if (bCompared)
                     result += bStoring ? "" : "Delta report could not be stored";
 
                 pbProgress.Invoke(new showProgressCallback(showProgress), new object[] { false });
