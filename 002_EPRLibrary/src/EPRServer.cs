@@ -53,11 +53,6 @@ namespace EPRLibrary
         /// </summary>
         private Thread clientThread = null;
 
-        /// <summary>
-        /// Das Buffer mit den Client-Daten, die verarbeitet weden sollen.
-        /// </summary>
-        private byte[] buffer = null;
-
         private int bufSize = 100;
 
         // variable to indicate thread for stopping running tasks
