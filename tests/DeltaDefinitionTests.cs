@@ -1,6 +1,7 @@
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using EPR.EPRControls;
 using EPRLibrary;
 using Xunit;
@@ -38,6 +39,28 @@ namespace EPR.Tests
             loaded.fillValues(config, delta);
             Assert.Equal(DeltaType.PRECISE, loaded.getCompareType());
             Assert.Equal(new[] { first, second }, loaded.getPreciseFileSelection());
+        }
+
+        [Fact]
+        public void ADefinitionIsDeletedFromAnOlderProfileWhoseScheduleCameLast()
+        {
+            ClsXmlConfig config = TestProfiles.Config("DeltaOld", TestProfiles.NewFolder("deltaold"));
+            Assert.True(XMLHandler.createProfileXML(config));
+            // an older file without a schedule: saving the new definition appends one after deltaReports
+            string file = EPRConst.Profiles + "\\" + config.profileName + ".xml";
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            doc.DocumentElement.RemoveChild(doc.DocumentElement.SelectSingleNode("schedule"));
+            doc.Save(file);
+            config = XMLHandler.loadProfileXML(file);
+            DeltaCompareControl compare = new DeltaCompareControl(config);
+            ((CheckBox)typeof(DeltaCompareControl).GetField("chkRecent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(compare)).Checked = true;
+            string message;
+            Assert.True(EPRProfile.createProfileDelta(config, "Recent", compare, new NotificationControl(), new EPRScheduleControl(), out message), message);
+            Assert.NotNull(XMLHandler.getDeltaProfile(config.profileName, "Recent"));
+
+            Assert.True(XMLHandler.removeDeltaReport("Recent", config.profileName, false));
+            Assert.Null(XMLHandler.getDeltaProfile(config.profileName, "Recent"));
         }
     }
 }

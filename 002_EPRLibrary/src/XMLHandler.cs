@@ -77,8 +77,7 @@ namespace EPRLibrary
                 //notification
                 XmlNode node_notification = doc.CreateElement("notification");
                 // InsertAfter keeps the fixed section order: storeSystem, notification, schedule,
-                // deltaReports. removeDeltaReport relies on deltaReports being the root's last
-                // child.
+                // deltaReports.
                 node1.InsertAfter(node_notification, node_storeSystem);
 
                 createNotificationMail(doc, clsxmlconfig.notification, node_notification);
@@ -161,7 +160,7 @@ namespace EPRLibrary
             try
             {
                 // A null list yields an empty deltaReports element, which is still needed later by
-                // updateProfileXML and removeDeltaReport.
+                // updateProfileXML.
                 if (deltaReports != null)
                 {
                     foreach (ClsXmlDeltaReport deltaReport in deltaReports)
@@ -1017,7 +1016,7 @@ namespace EPRLibrary
                     if (bAll || delNode.Attributes["deltaName"].Value.Equals(deltaReportName))
                     {
                         if (delNode != null)
-                            doc.LastChild.LastChild.RemoveChild(delNode);
+                            delNode.ParentNode.RemoveChild(delNode);
                            
                         // With bAll false only the last match in document order is removed. With
                         // bAll true every deltaReport is removed and the name is never compared.
