@@ -79,11 +79,8 @@ namespace EPR.Tests
         public void FileReportPagesFollowOnWithoutRepeatingOrLosingALine()
         {
             ClsXmlConfig config = TestProfiles.Config("LibPages", TestProfiles.NewFolder("pages"));
-            string reportName = "2026-12-14_101010-100_M_FS";
-            Directory.CreateDirectory(config.resultPath + "\\" + reportName);
+            string reportName = TestProfiles.WritePageAndOneRow(config);
             int rows = new ReportData().getPageSize() + 1;
-            File.WriteAllText(config.resultPath + "\\" + reportName + "\\LibPages.csv", string.Join("\r\n", Enumerable.Range(1, rows)
-                .Select(i => i + ";/p" + i + ";u;Read;False;id;Direct Permission;Allow;Local").Concat(new[] { ">>>" + rows + ":0" })));
 
             ReportData data = new ReportData();
             data.setReportName(reportName);

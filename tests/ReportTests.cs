@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EPR.Tests
 {
-    /// <summary>The main page's report list and the delete dialog on a file-store profile.</summary>
+    /// <summary>The main page's report list, the report view and the delete dialog on a file-store profile.</summary>
     public class ReportTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -49,6 +49,39 @@ namespace EPR.Tests
             {
                 EPRConst.Profiles = saved;
             }
+        }
+
+        [Fact]
+        public void ReportViewBuildsTheRequestedRowAndLoadsThePageAfterTheCachedOne()
+        {
+            ClsXmlConfig config = TestProfiles.Config("RepView", TestProfiles.NewFolder("rep-view"));
+            string reportName = TestProfiles.WritePageAndOneRow(config);
+            int rows = new ReportData().getPageSize() + 1;
+
+            // the first page, loaded as frmLoading loads it for the System Manager node
+            ReportViewMenuBarControl view = new ReportViewMenuBarControl();
+            EPRNodeTag tag = new EPRNodeTag("System Manager", config.profileName, NodeType.UNDEFINED, ReportType.REPORT);
+            tag.ReportViewType = ReportViewType.SystemManagerView;
+            view.setCurrentSelection(config, tag, reportName);
+            ReportData data = view.getReportData();
+            data.setReportType(ReportType.REPORT);
+            data.setRequiredRecord(0);
+            string message;
+            view.setReportData(DataHandler.loadData(data, config, config.resultPath, null, out message));
+
+            // row 3 is selected; the list then asks for row 6, and later for rows past the page
+            typeof(ReportViewMenuBarControl).GetField("idxVirtualSelection", Private).SetValue(view, 2);
+            Assert.Equal("/p6", Retrieve(view, 5));
+            typeof(ReportViewMenuBarControl).GetMethod("lv_ReportView_CacheVirtualItems", Private)
+                .Invoke(view, new object[] { null, new CacheVirtualItemsEventArgs(rows - 11, rows - 1) });
+            Assert.Equal("/p" + rows, Retrieve(view, rows - 1));
+        }
+
+        static string Retrieve(ReportViewMenuBarControl view, int index)
+        {
+            RetrieveVirtualItemEventArgs e = new RetrieveVirtualItemEventArgs(index);
+            typeof(ReportViewMenuBarControl).GetMethod("lv_ReportView_RetrieveVirtualItem", Private).Invoke(view, new object[] { null, e });
+            return e.Item.Text;
         }
 
         /// <summary>What selecting the report-list node shows, without the node's side effects.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using EPRLibrary;
 
@@ -116,6 +117,17 @@ namespace EPR.Tests
             thAnalyze.Join();
             thStore.Join();
             Assert(writer.getRunResult(), writer.getLastError());
+            return reportName;
+        }
+
+        /// <summary>A file report of one page and one row more, rows /p1, /p2, … Returns the report name.</summary>
+        public static string WritePageAndOneRow(ClsXmlConfig config)
+        {
+            string reportName = "2026-12-14_101010-100_M_FS";
+            Directory.CreateDirectory(config.resultPath + "\\" + reportName);
+            int rows = new ReportData().getPageSize() + 1;
+            File.WriteAllText(config.resultPath + "\\" + reportName + "\\" + config.profileName + ".csv", string.Join("\r\n", Enumerable.Range(1, rows)
+                .Select(i => i + ";/p" + i + ";u;Read;False;id;Direct Permission;Allow;Local").Concat(new[] { ">>>" + rows + ":0" })));
             return reportName;
         }
 

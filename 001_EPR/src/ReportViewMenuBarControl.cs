@@ -479,8 +479,8 @@ namespace EPR
         }
         private void lv_ReportView_CacheVirtualItems(object sender, CacheVirtualItemsEventArgs e)
         {
-            // within the cache
-            if ((e.StartIndex >= data.getStartRecord()) && (e.EndIndex <= (data.getStartRecord() + data.getPageSize())))
+            // within the cache: the page holds the start record and the page size - 1 rows after it
+            if ((e.StartIndex >= data.getStartRecord()) && (e.EndIndex < (data.getStartRecord() + data.getPageSize())))
                 return;
 
             // reload the new batch
@@ -511,10 +511,9 @@ namespace EPR
             {
                 // where to get it from ...
                 int idxItem = e.ItemIndex;
-                // A pending selection index overrides the requested index just once and is then
-                // cleared, so only the next retrieve uses it. Later requests fall back to
-                // e.ItemIndex.
-                if (this.idxVirtualSelection >= 0)
+                // A pending selection index is cleared by the retrieve of its own row. Every
+                // retrieve builds the row at e.ItemIndex.
+                if (this.idxVirtualSelection == idxItem)
                 {
                     idxItem = this.idxVirtualSelection;
                     this.idxVirtualSelection = -1;
@@ -707,8 +706,8 @@ namespace EPR
         }
         private void lv_ReportView_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The first selected index is kept as a pending index for the next retrieve. It is
-            // reset to -1 when nothing is selected.
+            // The first selected index is kept as a pending index until its row is retrieved. It
+            // is reset to -1 when nothing is selected.
             this.idxVirtualSelection = -1;
             if (this.lv_ReportView.SelectedIndices.Count > 0)
             {
