@@ -162,7 +162,8 @@ namespace EPRLibrary
                             DBConnector.getInstance().changeDatabase("master");
 
                             sql = DBSql.SQL_UPDATE_CREATEDATABASE;
-                            sql = sql.Replace("%1", database);
+                            // The name is an identifier, so it goes in brackets, each ] doubled.
+                            sql = sql.Replace("%1", "[" + database.Replace("]", "]]") + "]");
                             
                             int ret = DBConnector.getInstance().executeUpdate(sql);
                             DBConnector.getInstance().changeDatabase(database);
@@ -193,8 +194,9 @@ namespace EPRLibrary
                         DBConnector.getInstance().changeDatabase("master");
                         sql = DBSql.SQL_UPDATE_DROPDATABASE;
 
-                        sql = sql.Replace("%1", database);
-                        sql = sql.Replace("%2", database);
+                        // One pass, so a name holding %1 or %2 is not replaced again: quotes doubled
+                        // in the string literal, ] doubled in the bracketed name.
+                        sql = Regex.Replace(sql, "%[12]", m => m.Value == "%1" ? database.Replace("'", "''") : database.Replace("]", "]]"));
 
                         int ret = DBConnector.getInstance().executeUpdate(sql);
                         bSuccess = false;
