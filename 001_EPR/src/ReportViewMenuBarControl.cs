@@ -514,10 +514,7 @@ namespace EPR
                 // A pending selection index is cleared by the retrieve of its own row. Every
                 // retrieve builds the row at e.ItemIndex.
                 if (this.idxVirtualSelection == idxItem)
-                {
-                    idxItem = this.idxVirtualSelection;
                     this.idxVirtualSelection = -1;
-                }
 
                 // build the itemview
                 ListViewItem lvi = buildViewItem(idxItem);
